@@ -1,4 +1,3 @@
-using PCBMakerClassLibrary;
 using System;
 using System.ComponentModel;
 using System.Drawing;

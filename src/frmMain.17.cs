@@ -43,7 +43,6 @@ namespace PCBMaker
 
         public static String mstrPartsList = "";
         public static String mstrInternetSearchURLsFileSpec = "";
-        public static String mstrPCBCopperTextureFileSpec = "";
         public static String mstrPartsListFileSpec = "";
         public static String mstrPartsListDir = "";
 
@@ -54,7 +53,6 @@ namespace PCBMaker
         public static int mintShowHiddenButtons = 0;
         public static int mintShowHiddenQuestionMark = 0;
 
-        public static String mstrAppDataDir = "";
 
         public static String mstrLastChipMadeFileSpec = "";
         public static String mstrLastConnectorMadeFileSpec = "";

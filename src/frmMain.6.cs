@@ -674,7 +674,7 @@ public partial class frmMain : System.Windows.Forms.Form
                             if (arrMatrixBegLocVerticalLinesSwapped[i] == arrMatrixBegLocHorizontalLinesSwapped[j])
                             { // Found a trace that needs to be rounded to the left.
                                 int intBegMatrixIndex = arrMatrixBegLocVerticalLinesSwapped[i];
-                                int centermatrix = GetCenterPointFromMatrixHole(intBegMatrixIndex);
+                                System.Drawing.Point centermatrix = GetCenterPointFromMatrixHole(intBegMatrixIndex);
                                 System.Drawing.Point p = GetXYLocationPointOfMatrixHole(intBegMatrixIndex);
                                 System.Drawing.Rectangle rOld = mRectMatrixHole[intBegMatrixIndex];
                                 int w3 = 3;
@@ -699,7 +699,7 @@ public partial class frmMain : System.Windows.Forms.Form
                             else if (arrMatrixBegLocVerticalLinesSwapped[i] == arrMatrixEndLocHorizontalLinesSwapped[j])
                             { // Found a trace that needs to be rounded to the right.
                                 int intBegMatrixIndex = arrMatrixBegLocVerticalLinesSwapped[i];
-                                int centermatrix = GetCenterPointFromMatrixHole(intBegMatrixIndex);
+                                System.Drawing.Point centermatrix = GetCenterPointFromMatrixHole(intBegMatrixIndex);
                                 System.Drawing.Point p = GetXYLocationPointOfMatrixHole(intBegMatrixIndex);
                                 System.Drawing.Rectangle rOld = mRectMatrixHole[intBegMatrixIndex];
                                 int w3 = 3;
@@ -745,7 +745,7 @@ public partial class frmMain : System.Windows.Forms.Form
                             if (arrMatrixEndLocVerticalLinesSwapped[i] == arrMatrixBegLocHorizontalLinesSwapped[j])
                             { // Found a trace that needs to be rounded to the left.
                                 int intBegMatrixIndex = arrMatrixEndLocVerticalLinesSwapped[i];
-                                int centermatrix = GetCenterPointFromMatrixHole(intBegMatrixIndex);
+                                System.Drawing.Point centermatrix = GetCenterPointFromMatrixHole(intBegMatrixIndex);
                                 System.Drawing.Point p = GetXYLocationPointOfMatrixHole(intBegMatrixIndex);
                                 System.Drawing.Rectangle rOld = mRectMatrixHole[intBegMatrixIndex];
                                 int w3 = 3;
@@ -766,7 +766,7 @@ public partial class frmMain : System.Windows.Forms.Form
                             else if (arrMatrixEndLocVerticalLinesSwapped[i] == arrMatrixEndLocHorizontalLinesSwapped[j])
                             { // Found a trace that needs to be rounded to the right.
                                 int intBegMatrixIndex = arrMatrixEndLocVerticalLinesSwapped[i];
-                                int centermatrix = GetCenterPointFromMatrixHole(intBegMatrixIndex);
+                                System.Drawing.Point centermatrix = GetCenterPointFromMatrixHole(intBegMatrixIndex);
                                 System.Drawing.Point p = GetXYLocationPointOfMatrixHole(intBegMatrixIndex);
                                 System.Drawing.Rectangle rOld = mRectMatrixHole[intBegMatrixIndex];
                                 int w3 = 3;

@@ -11,47 +11,6 @@ namespace PCBMaker
 {
     public partial class frmMain : Form
     {
-        int mintShowingSolderMask;
-        int mintOriginalImageWidth;
-        int mintOriginalImageHeight;
-        Rectangle mRectLastMakeComponent;
-        int mintCopyFromMode = 0;   
-        int mintAddComponentMode = 0;  
-        int mintObjectIndex;
-        int mintConnectedLineCollectionFlippedWithNoDuplicatesCount;
-        int mintObjectsOfATypeCount;
-        int mintSelectedObjectCount;
-        int mintComponentPinHoleCount;
-        int mintComponentIndex;
-        int mintComponentCount;
-        int mintComponentPinDescCount;
-        int mintDrawMode = 0;
-        int mintRotateImage = 0;
-        int mintMakeComponentAddEditMode;
-        int mintLastRotationIndex;
-        Image mimgComponentImage;
-
-        int mintIgnore = 0;
-
-        int[] mintObjectType;
-        int[] mintConnectedLineDuplicates;
-        GraphicsPath[] gpConnectedLineCollectionFlipped;
-        GraphicsPath[] gpConnectedLineCollectionFlippedWithNoDuplicates;       
-        int[] mintObjectsOfAType;        
-        int[] mintObjectComponentRotation;
-        string[] mstrComponentPinDescArray;   
-        
-        // values below this line should be saved in the file when saving.
-        Rectangle[] mRectObject;
-
-        //drill hole values
-        int[] mintDrillHoleMatrixIndex;    
-         double[] mdblDrillHoleSize;
-
-        public Color mColorButtonSelectedBackColor = Color.FromArgb(64, 64, 64);
-
-        //misc values 
-        int mintLastDrillHoleMatrixHoleIndex;
         public static string mstrAppDataDir = System.Windows.Forms.Application.StartupPath + "\\..\\..\\..\\..\\AppData";
 
 
