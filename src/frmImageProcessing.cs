@@ -743,7 +743,7 @@ namespace PCBMaker
         /// edges, each inset by the cut sizes, joined by quarter arcs. The arguments are corner
         /// coordinates, not width and height.
         /// </summary>
-        private void AddRoundedRectangle(ref GraphicsPath pathObj, int intX1, int intY1, int intX2, int intY2, int fltXCut, int fltYCut)
+        internal static void AddRoundedRectangle(ref GraphicsPath pathObj, int intX1, int intY1, int intX2, int intY2, int fltXCut, int fltYCut)
         {
             Pen RedPen = new Pen(Color.Orange, 1);
 

@@ -38,7 +38,24 @@ namespace PCBMaker
         private void btnHidePinMap_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Component editor and library: make, edit and save components, pin map, references, move, encode
         private void DrawBoardFromAddingNewBoard(int intMode, int intX, int intY) { throw new NotImplementedException(); } // Component editor and library: make, edit and save components, pin map, references, move, encode
         private void LoadComponentImages() { throw new NotImplementedException(); } // Component editor and library: make, edit and save components, pin map, references, move, encode
-        public static string Ren3ASP(string strText) { throw new NotImplementedException(); } // Component editor and library: make, edit and save components, pin map, references, move, encode
-        public static string DeRen3ASP(string strText) { throw new NotImplementedException(); } // Component editor and library: make, edit and save components, pin map, references, move, encode
+        public static string Ren3ASP(string strText)
+        {
+            // Each character as four hex digits of its UTF-16 code, in reverse order: reversible, no key.
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(strText.Length * 4);
+            for (int i = strText.Length - 1; i >= 0; i--)
+            {
+                sb.Append(((int)strText[i]).ToString("X4"));
+            }
+            return sb.ToString();
+        }
+        public static string DeRen3ASP(string strText)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(strText.Length / 4);
+            for (int i = strText.Length - 4; i >= 0; i -= 4)
+            {
+                sb.Append((char)Convert.ToInt32(strText.Substring(i, 4), 16));
+            }
+            return sb.ToString();
+        }
     }
 }

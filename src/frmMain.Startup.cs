@@ -25,7 +25,11 @@ namespace PCBMaker
         private void LoadAppFonts() { throw new NotImplementedException(); }
         private void ShowOrHideHiddenButtons() { throw new NotImplementedException(); }
         private void GetTextSizeFromGraphicsPath(string strText, string strFontName, float fltSize, int intStyle, out float fltWidth, out float fltHeight) { throw new NotImplementedException(); }
-        public static void MkDir(string strDir) { throw new NotImplementedException(); }
+        public static void MkDir(string strDir)
+        {
+            // Creates the folder (and its parents) where it does not exist yet.
+            System.IO.Directory.CreateDirectory(strDir);
+        }
         private void cboScrewHoleDiameterInMM_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
         private void cboImageRotation_SelectedIndexChanged(object sender, EventArgs e) { throw new NotImplementedException(); }
     }
