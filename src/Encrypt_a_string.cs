@@ -1,4 +1,6 @@
 using System;
+using System.Security.Cryptography;
+using System.Text;
 
 namespace PCBMaker
 {
@@ -9,14 +11,36 @@ namespace PCBMaker
         public class Encryptor
         {
             public byte[] IV;
-            public Encryptor(EncryptionAlgorithm algorithm, string password) { throw new NotImplementedException(); } // Licence: the check at start and Activate License run, and refuse
-            public string Encrypt(string text) { throw new NotImplementedException(); } // Licence: the check at start and Activate License run, and refuse
+            private RC2 mRC2 = RC2.Create();
+
+            public Encryptor(EncryptionAlgorithm algorithm, string password)
+            {
+                IV = mRC2.IV;
+                mRC2.Key = new Rfc2898DeriveBytes(password, IV).GetBytes(16);
+            }
+
+            public string Encrypt(string text)
+            {
+                byte[] bytText = Encoding.UTF8.GetBytes(text);
+                return Convert.ToBase64String(mRC2.CreateEncryptor().TransformFinalBlock(bytText, 0, bytText.Length));
+            }
         }
 
         public class Decryptor
         {
-            public Decryptor(EncryptionAlgorithm algorithm, byte[] iv) { throw new NotImplementedException(); } // Licence: the check at start and Activate License run, and refuse
-            public string Decrypt(string text, string password) { throw new NotImplementedException(); } // Licence: the check at start and Activate License run, and refuse
+            private byte[] mbytIV;
+
+            public Decryptor(EncryptionAlgorithm algorithm, byte[] iv)
+            {
+                mbytIV = iv;
+            }
+
+            public string Decrypt(string text, string password)
+            {
+                byte[] bytCipher = Convert.FromBase64String(text);
+                byte[] bytKey = new Rfc2898DeriveBytes(password, mbytIV).GetBytes(16);
+                return Encoding.UTF8.GetString(RC2.Create().CreateDecryptor(bytKey, mbytIV).TransformFinalBlock(bytCipher, 0, bytCipher.Length));
+            }
         }
     }
 }
