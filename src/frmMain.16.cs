@@ -448,12 +448,15 @@ namespace PCBMaker
                 mintTurnOffToolTips = 1;
                 ((ToolStripMenuItem)(sender)).Checked = true;
                 ((ToolStripMenuItem)(sender)).CheckState = CheckState.Checked;
+                tmrToolTips.Stop();
+                picToolTips.Visible = false;
             }
             else if (mintTurnOffToolTips == 1)
             {
                 mintTurnOffToolTips = 0;
                 ((ToolStripMenuItem)(sender)).Checked = false;
                 ((ToolStripMenuItem)(sender)).CheckState = CheckState.Unchecked;
+                tmrToolTips.Start();
             }
             // Persist the tooltip setting immediately on every toggle.
             SaveSetupData();

@@ -814,6 +814,10 @@ namespace PCBMaker
                     }
                 }
             }
+            else
+            {
+                tmrToolTips.Start();
+            }
 
             DrawToolBarBackground();
 
