@@ -902,13 +902,10 @@ namespace PCBMaker
 			using (ZipFile zip = ZipFile.Read(strLibraryFileSpec))
 			{
 				zip.FlattenFoldersOnExtract = true;
-				string strOriginalRootFolderSpecInZipFile = "";
+				string strOriginalRootFolderSpecInZipFile = r.Substring(Path.GetPathRoot(r).Length).Replace(@"\", "/") + "/";
 				foreach (ZipEntry e1 in zip)
 				{
 					var strFileSpecForFilesInZipFile = e1.FileName;
-					var intFirstIndex = strFileSpecForFilesInZipFile.IndexOf("/", 0);
-					var intSecondIndex = strFileSpecForFilesInZipFile.IndexOf("/", intFirstIndex + 1);
-					strOriginalRootFolderSpecInZipFile = strFileSpecForFilesInZipFile.Substring(0, intSecondIndex + 1);
 					var strFileSpecToPutRelativeToMyAppDataDir = strFileSpecForFilesInZipFile.Replace(strOriginalRootFolderSpecInZipFile, "").Replace(@"/", @"\");
 					var strFileSpec = r + @"\" + strFileSpecToPutRelativeToMyAppDataDir;
 					if (!IsPathInsideFolder(strFileSpec, r))
