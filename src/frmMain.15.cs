@@ -930,6 +930,7 @@ namespace PCBMaker
 					}
 				}
 			}
+			LoadPCBFiles();
 		}
 		private static bool IsPathInsideFolder(string strPath, string strFolder)
 		{
