@@ -130,7 +130,7 @@ namespace PCBMaker
             //For Testing, Printing and Burning
             picButtonTray[i].Left = btnViewPCBOrTraces.Left;
             picButtonTray[i].Top = 0;
-            picButtonTray[i].Width = btnPrintTonerTransfer.Left + btnPrintTonerTransfer.Width - btnViewPCBOrTraces.Left;
+            picButtonTray[i].Width = btnGenerateIronOnTransfer.Left + btnGenerateIronOnTransfer.Width - btnViewPCBOrTraces.Left;
             picButtonTray[i].Height = picToolbar.Height;
             picButtonTray[i].BringToFront();
 

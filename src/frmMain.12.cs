@@ -697,7 +697,7 @@ namespace PCBMaker
             {
                 string strObjectDir = GetObjectDirOfComponentLevel();
                 string strImageDir = strObjectDir.Replace("Objects", "Images") + "\\" + strSelectedItem;
-                string strComponentFileSpec = strObjectDir + "\\" + strSelectedItem  + ".txt";
+                string strComponentFileSpec = strObjectDir + "\\" + strSelectedItem  + ".enc";
                 // A folder of images with the item name means another tier follows; a .txt object
                 // file means the item is a part that can be placed.
                 if (Directory.Exists(strImageDir))

@@ -390,7 +390,7 @@ namespace PCBMaker
 
         private void frmMain_Load(object sender, EventArgs e)
         {
-            mintFormLoading = 0;
+            mintFormLoading = 1;
             
             tmrToolTips.Tick += new EventHandler(tmrToolTips_Tick);
             tmrToolTips.Interval = 1500;

@@ -8,7 +8,7 @@ namespace PCBMaker
     public partial class frmMain : Form
     {
         private void picPCB_MouseDown(object sender, MouseEventArgs e) { throw new NotImplementedException(); } // Drawing and editing the board
-        private void picPCB_MouseMove(object sender, MouseEventArgs e) { throw new NotImplementedException(); } // Drawing and editing the board
+        private void picPCB_MouseMove(object sender, MouseEventArgs e) { } // Drawing and editing the board: runs at start, so no throw
         private void picPCB_MouseUp(object sender, MouseEventArgs e) { throw new NotImplementedException(); } // Drawing and editing the board
         private void frmMain_MouseDown(object sender, MouseEventArgs e) { throw new NotImplementedException(); } // Drawing and editing the board
         private void btnAddDrillHolesMode_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Drawing and editing the board
