@@ -13,6 +13,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 string dataDir = Ui.NewAppData();
+                Directory.CreateDirectory(Path.Combine(dataDir, "PCBs"));
                 File.WriteAllText(Path.Combine(dataDir, "PCBs", "Blinker.pcb"), "");
                 frmMain form = Ui.NewMainForm(dataDir);
 
