@@ -337,6 +337,8 @@ namespace PCBMaker
                 i += 1;
                 mintAddX0Y0PositionMarker = Convert.ToInt32(strValues[i]);
                 i += 1;
+                mintAddZUpDownToMakeAccelerationWork = Convert.ToInt32(strValues[i]);
+                i += 1;
                 mintSortGCode = Convert.ToInt32(strValues[i]);
                 i += 1;
                 mintSwapXYAxes = Convert.ToInt32(strValues[i]);
