@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -7,16 +9,283 @@ namespace PCBMaker
 {
     public partial class frmMain : Form
     {
-        private void btnGenerateTraces_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void btnPCB_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void btnGCodeFiles_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void btnRefreshGCodeFiles_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void btnOpenGCodeFilesDirectory_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void lstGCodeFiles_DoubleClick(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void btnViewGCodeText_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void btnPreviousObject_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void btnNextObject_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
-        private void btnGCode3DViewer_Click(object sender, EventArgs e) { throw new NotImplementedException(); } // Traces and G-code: generate isolation traces, view them, generate and browse G-code
+        private void btnGenerateTraces_Click(object sender, EventArgs e)
+        {
+            // Outlines every net of connected lines, then the lonely drill holes, screw holes and
+            // perimeter cuts. All are stored mirrored (bottom view) for btnGenerateGCode_Click.
+            Matrix mtxFlip = new Matrix(-1, 0, 0, 1, mintPCBDrawBoardWidth + mintMatrixHoleWidth, 0);
+            GraphicsPath gpPath;
+            Point pntWall;
+            mintConnectedLineCollectionCount = 0;
+            mintConnectedLineCollectionItemCount = 0;
+            mintConnectedLineCollectionFlippedIndexSortedCount = 0;
+            mintConnectedLineCollectionFlippedWithNoDuplicatesCount = 0;
+            mintpathDrillHoleOutlinesCount = 0;
+            mintpathScrewlHolesCount = 0;
+            mintpathScrewlHolesOutlinesCount = 0;
+            mintpathPerimiterCutsCount = 0;
+
+            for (int t = 0; t < mintActiveObjectCount; t++)
+            {
+                if (mintObjectType[t] != 0 || IsThisAlreadyInConnectedObjectCollectionArray(t))
+                {
+                    continue;
+                }
+                GetAllLineObjectsConnectedToObject(t);
+                // The trace starts from the top-most, then left-most matrix hole of the net, a
+                // corner the border walk closes on.
+                int intSeedHole = mintBegLineMatrixHoleIndex[t];
+                for (int i = 0; i < mintConnectedLineObjectCount; i++)
+                {
+                    int intObject = mintConnectedLineObject[i];
+                    mintConnectedLineCollectionItemObjects[mintConnectedLineCollectionItemCount] = intObject;
+                    mintConnectedLineCollectionItemCount++;
+                    foreach (int intHole in new int[] { mintBegLineMatrixHoleIndex[intObject], mintEndLineMatrixHoleIndex[intObject] })
+                    {
+                        if (mRectMatrixHole[intHole].Y < mRectMatrixHole[intSeedHole].Y
+                            || (mRectMatrixHole[intHole].Y == mRectMatrixHole[intSeedHole].Y && mRectMatrixHole[intHole].X < mRectMatrixHole[intSeedHole].X))
+                        {
+                            intSeedHole = intHole;
+                        }
+                    }
+                }
+                Point pntSeed = new Point(mRectMatrixHole[intSeedHole].X + mintMatrixHoleWidth / 2, mRectMatrixHole[intSeedHole].Y + mintMatrixHoleHeight / 2);
+                if (GetPathOfBorderFromPoint((Bitmap)picTrace.Image, pntSeed, out gpPath, out pntWall) == 0)
+                {
+                    return;
+                }
+                GetAllObjectsOfThisType(8);
+                for (int i = 0; i < mintObjectsOfATypeCount; i++)
+                {
+                    GraphicsPath gpSpliced;
+                    int intTab = mintObjectsOfAType[i];
+                    SpliceConnectorIntoLineCollectionPath(gpPath, intTab, mstrConnectorPinTrace[intTab], out gpSpliced);
+                    if (gpSpliced.PointCount > 0)
+                    {
+                        gpPath = gpSpliced;
+                    }
+                }
+                int intCollection = mintConnectedLineCollectionCount;
+                gpConnectedLineCollection[intCollection] = gpPath;
+                gpConnectedLineCollectionFlipped[intCollection] = (GraphicsPath)gpPath.Clone();
+                gpConnectedLineCollectionFlipped[intCollection].Transform(mtxFlip);
+                int intInsertAt = GetIndexOfWhereToInsert(intCollection, mintConnectedLineCollectionFlippedIndexSortedPathCount, gpPath.PointCount);
+                InsertNewRecordAndPushTheRestDown(intCollection, mintConnectedLineCollectionFlippedIndexSortedPathCount, mintConnectedLineCollectionFlippedIndexSortedByBiggestFirst, intInsertAt, intCollection, gpPath.PointCount);
+                mintConnectedLineCollectionCount++;
+                mintConnectedLineCollectionFlippedIndexSortedCount++;
+            }
+
+            if (mintRemoveDuplicateLines == 1 && mintConnectedLineCollectionCount > 0)
+            {
+                TakeOutDuplicates();
+            }
+            else
+            {
+                for (int i = 0; i < mintConnectedLineCollectionCount; i++)
+                {
+                    gpConnectedLineCollectionFlippedWithNoDuplicates[i] = gpConnectedLineCollectionFlipped[mintConnectedLineCollectionFlippedIndexSortedByBiggestFirst[i]];
+                }
+                mintConnectedLineCollectionFlippedWithNoDuplicatesCount = mintConnectedLineCollectionCount;
+            }
+
+            // Drill holes that no line starts or ends on get an outline of their pad.
+            GetAllObjectsOfThisType(1);
+            for (int i = 0; i < mintObjectsOfATypeCount; i++)
+            {
+                int intObject = mintObjectsOfAType[i];
+                GetAllLineObjectsConnectedToThisMatrixHole(mintDrillHoleMatrixIndex[intObject]);
+                if (mintConnectedLineObjectCount == 0)
+                {
+                    gpPath = new GraphicsPath();
+                    AddRoundedRectangle(ref gpPath, mRectObject[intObject].X, mRectObject[intObject].Y, mRectObject[intObject].Right, mRectObject[intObject].Bottom, 0, 0);
+                    gpPath.Transform(mtxFlip);
+                    pathDrillHoleOutlines[mintpathDrillHoleOutlinesCount] = gpPath;
+                    mintpathDrillHoleOutlinesCount++;
+                }
+            }
+
+            GetAllObjectsOfThisType(2);
+            for (int i = 0; i < mintObjectsOfATypeCount; i++)
+            {
+                int intObject = mintObjectsOfAType[i];
+                pathScrewlHoles[i] = new GraphicsPath();
+                pathScrewlHoles[i].AddEllipse(mRectObject[intObject]);
+                pathScrewlHoles[i].Flatten(mtxFlip);
+                pathScrewlHolesOutlines[i] = (GraphicsPath)pathScrewlHoles[i].Clone();
+                mintPreDrillX[i] = mintPCBDrawBoardWidth + mintMatrixHoleWidth - (mRectObject[intObject].X + mRectObject[intObject].Width / 2);
+                mintPreDrillY[i] = mRectObject[intObject].Y + mRectObject[intObject].Height / 2;
+            }
+            mintpathScrewlHolesCount = mintObjectsOfATypeCount;
+            mintpathScrewlHolesOutlinesCount = mintObjectsOfATypeCount;
+
+            // Perimeter cut shapes as drawn: 0 rectangle, 1 rounded rectangle, 2 ellipse.
+            GetAllObjectsOfThisType(3);
+            for (int i = 0; i < mintObjectsOfATypeCount; i++)
+            {
+                Rectangle rCut = mRectObject[mintObjectsOfAType[i]];
+                pathPerimiterCuts[i] = new GraphicsPath();
+                if (mintPerimeterMillingCutTypeIndex[mintObjectsOfAType[i]] == 2)
+                {
+                    pathPerimiterCuts[i].AddEllipse(rCut);
+                }
+                else
+                {
+                    int intCut = mintPerimeterMillingCutTypeIndex[mintObjectsOfAType[i]] * 20;
+                    AddRoundedRectangle(ref pathPerimiterCuts[i], rCut.X, rCut.Y, rCut.Right, rCut.Bottom, intCut, intCut);
+                }
+                pathPerimiterCuts[i].Flatten(mtxFlip);
+            }
+            mintpathPerimiterCutsCount = mintObjectsOfATypeCount;
+
+            // The view mirrors the paths back, so the outlines lie over the board as drawn.
+            Bitmap bmpTraces = new Bitmap(picTrace.Width, picTrace.Height);
+            Graphics gTraces = Graphics.FromImage(bmpTraces);
+            Pen penRed = new Pen(Color.Red, 1);
+            gTraces.Clear(Color.Black);
+            gTraces.Transform = mtxFlip;
+            for (int i = 0; i < mintConnectedLineCollectionFlippedWithNoDuplicatesCount; i++)
+            {
+                gTraces.DrawPath(penRed, gpConnectedLineCollectionFlippedWithNoDuplicates[i]);
+            }
+            for (int i = 0; i < mintpathDrillHoleOutlinesCount; i++)
+            {
+                gTraces.DrawPath(penRed, pathDrillHoleOutlines[i]);
+            }
+            for (int i = 0; i < mintpathScrewlHolesOutlinesCount; i++)
+            {
+                gTraces.DrawPath(penRed, pathScrewlHolesOutlines[i]);
+            }
+            for (int i = 0; i < mintpathPerimiterCutsCount; i++)
+            {
+                gTraces.DrawPath(penRed, pathPerimiterCuts[i]);
+            }
+            penRed.Dispose();
+            gTraces.Dispose();
+            ViewRedAndBlackIntermediateTraces(bmpTraces);
+        }
+
+        private void btnPCB_Click(object sender, EventArgs e)
+        {
+            if (picTrace.Visible == true)
+            {
+                picTrace.Visible = false;
+                picPCB.Visible = true;
+            }
+            else
+            {
+                picTrace.Visible = true;
+                picTrace.BringToFront();
+                picPCB.Visible = false;
+            }
+        }
+
+        private void btnGCodeFiles_Click(object sender, EventArgs e)
+        {
+            if (pnlGCode.Visible == true)
+            {
+                HideAllPanels();
+            }
+            else
+            {
+                HideAllPanels();
+                pnlGCode.Visible = true;
+                pnlGCode.BringToFront();
+                btnGCodeFiles.BackColor = mColorButtonSelectedBackColor;
+            }
+        }
+
+        private void btnRefreshGCodeFiles_Click(object sender, EventArgs e)
+        {
+            LoadGCodeFileList();
+        }
+
+        private void btnOpenGCodeFilesDirectory_Click(object sender, EventArgs e)
+        {
+            Process.Start(mstrGCodeFilesDirInPCBMaker);
+        }
+
+        private void lstGCodeFiles_DoubleClick(object sender, EventArgs e)
+        {
+            mstrLastGCodeFileOpened = lstGCodeFiles.Items[lstGCodeFiles.SelectedIndex].ToString();
+            mstrGCodeFileSpec = mstrGCodeFilesDirInPCBMaker + "\\" + mstrLastGCodeFileOpened;
+            txtGCode.Text = File.ReadAllText(mstrGCodeFileSpec);
+            txtGCode.Visible = true;
+            txtGCode.BringToFront();
+        }
+
+        private void btnViewGCodeText_Click(object sender, EventArgs e)
+        {
+            txtGCode.Visible = !txtGCode.Visible;
+            txtGCode.BringToFront();
+        }
+
+        private void btnPreviousObject_Click(object sender, EventArgs e)
+        {
+            // The previous safe-height Z move ("Z Ups"), selected to the end of its line.
+            string strGCode = txtGCode.Text;
+            string strZUp = "G01 Z" + mdblZSafeHeight.ToString() + " F";
+            int intCurPos = txtGCode.SelectionStart;
+            int intLoc = -1;
+            int intLoc2;
+            if (intCurPos > 0)
+            {
+                intLoc = strGCode.LastIndexOf(strZUp, intCurPos - 1);
+            }
+            if (intLoc > -1)
+            {
+                txtGCode.SelectionStart = intLoc;
+                intLoc2 = strGCode.IndexOf("\r\n", intLoc);
+                if (intLoc2 > -1)
+                {
+                    txtGCode.SelectionLength = intLoc2 - intLoc;
+                }
+                else
+                {
+                    txtGCode.SelectionLength = 1;
+                }
+            }
+            txtGCode.ScrollToCaret();
+            txtGCode.HideSelection = false;
+        }
+
+        private void btnNextObject_Click(object sender, EventArgs e)
+        {
+            string strGCode = txtGCode.Text;
+            string strZUp = "G01 Z" + mdblZSafeHeight.ToString() + " F";
+            int intCurPos = txtGCode.SelectionStart;
+            int intLoc = -1;
+            int intLoc2;
+            int intLineNum;
+            if (intCurPos + strZUp.Length <= strGCode.Length)
+            {
+                intLoc = strGCode.IndexOf(strZUp, intCurPos + strZUp.Length);
+            }
+            if (intLoc > -1)
+            {
+                txtGCode.SelectionStart = intLoc;
+                intLoc2 = strGCode.IndexOf("\r\n", intLoc);
+                if (intLoc2 > -1)
+                {
+                    txtGCode.SelectionLength = intLoc2 - intLoc;
+                }
+                else
+                {
+                    txtGCode.SelectionLength = 1;
+                }
+                intLineNum = txtGCode.GetLineFromCharIndex(txtGCode.SelectionStart);
+                SendMessage(txtGCode.Handle, 277u, 6, 0);
+                SendMessage(txtGCode.Handle, EM_LINESCROLL, 0, intLineNum);
+            }
+            txtGCode.ScrollToCaret();
+            txtGCode.HideSelection = false;
+        }
+
+        private void btnGCode3DViewer_Click(object sender, EventArgs e)
+        {
+            // The selected G-code file goes to the shell, which opens .ngc files in CAMotics.
+            mstrGCodeFileSpec = mstrGCodeFilesDirInPCBMaker + "\\" + lstGCodeFiles.Items[lstGCodeFiles.SelectedIndex].ToString();
+            Process.Start(mstrGCodeFileSpec);
+        }
         private const int EM_LINESCROLL = 0x00B6;
         private void ShortenLine(double dblX1, double dblY1, double dblX2, double dblY2, double dblAmount, out double dblXNew, out double dblYNew)
         {
