@@ -256,9 +256,9 @@ namespace PCBMaker
             int intLoc = -1;
             int intLoc2;
             int intLineNum;
-            if (intCurPos + strZUp.Length <= strGCode.Length)
+            if (intCurPos < strGCode.Length)
             {
-                intLoc = strGCode.IndexOf(strZUp, intCurPos + strZUp.Length);
+                intLoc = strGCode.IndexOf(strZUp, intCurPos + 1);
             }
             if (intLoc > -1)
             {
