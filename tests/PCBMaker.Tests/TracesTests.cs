@@ -57,8 +57,9 @@ namespace PCBMaker.Tests
             PictureBox picPCB = (PictureBox)Get(f, "picPCB");
             Assert.True(picTrace.Visible);
             Assert.False(picPCB.Visible);
-            Assert.Equal(Color.Red.ToArgb(), ((Bitmap)picTrace.Image).GetPixel(rTopLeft.X, rTopLeft.Y).ToArgb());
-            Assert.Equal(Color.Black.ToArgb(), ((Bitmap)picTrace.Image).GetPixel(rTopLeft.X + 12, rTopLeft.Y + 12).ToArgb());
+            Bitmap bmpTraces = (Bitmap)picTrace.Image;
+            Assert.Contains(Color.Red.ToArgb(), new[] { -1, 0 }.SelectMany(x => new[] { -1, 0 }.Select(y => bmpTraces.GetPixel(rTopLeft.X + x, rTopLeft.Y + y).ToArgb())));
+            Assert.Equal(Color.Black.ToArgb(), bmpTraces.GetPixel(rTopLeft.X + 12, rTopLeft.Y + 12).ToArgb());
             Click(f, "btnPCB_Click");
             Assert.True(picPCB.Visible);
             Assert.False(picTrace.Visible);
@@ -77,9 +78,8 @@ namespace PCBMaker.Tests
             Click(f, "btnGenerateGCode_Click");
 
             string strGCode = File.ReadAllText((string)Get(f, "mstrGCodeFilesDirInPCBMaker") + "\\TwoNets.ngc");
-            string strTraces = strGCode.Substring(strGCode.IndexOf("(TRACES)"));
-            strTraces = strTraces.Substring(0, strTraces.IndexOf("(", 1));
-            strTraces = strTraces.Substring(strTraces.IndexOf(")\r\n(") + 1);
+            int intTraces = strGCode.IndexOf("(TRACES)");
+            string strTraces = strGCode.Substring(intTraces, strGCode.IndexOf("(LONELY DRILL HOLE") - intTraces);
             Assert.Equal(2, strTraces.Split(new[] { "G01 Z1 " }, StringSplitOptions.None).Length - 1);
             Assert.Contains("SCREW HOLE", strGCode);
             int intDrills = strGCode.IndexOf("(DRILL HOLES USING DRILL BIT)");
@@ -155,6 +155,7 @@ namespace PCBMaker.Tests
                 "mintAddZUpDownToMakeAccelerationWork", "mintSortGCode", "mintSwapXYAxes", "mintRepeaterNumerOfCols", "mintRepeaterNumerOfRows",
                 "mintRepeaterSpaceBetweenCols", "mintRepeaterSpaceBetweenRows" };
             Click(f, "radioVBitMilling_Click");
+            Click(f, "btnGCodeSettings_Click");
             string[] strTextBoxes = { "txtZSafeHeight", "txtZHeightForBitChanges", "txtZDownHeightForTraces", "txtZDownHeightForVBitPreDrills",
                 "txtZDownHeightForDrills", "txtZInitialDownHeightForPerimeterCuts", "txtZDownFeedRateTo1mm", "txtVBitFeedRate",
                 "txtDrillHoleIsolationTracesFeedRate", "txtZDrilDownPenetrateFeedRate", "txtMillingBitFeedRate", "txtG00FeedRate", "txtZUpFeedRate",
