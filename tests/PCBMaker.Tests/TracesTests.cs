@@ -1,9 +1,9 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using PCBMaker;
 using Xunit;
@@ -12,179 +12,197 @@ namespace PCBMaker.Tests
 {
     public class TracesTests
     {
-        const BindingFlags All = BindingFlags.Instance | BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public;
-
-        static object Get(frmMain f, string strName) { return typeof(frmMain).GetField(strName, All).GetValue(f); }
-        static void Set(frmMain f, string strName, object value) { typeof(frmMain).GetField(strName, All).SetValue(f, value); }
-        static object Call(frmMain f, string strName, params object[] args) { return typeof(frmMain).GetMethod(strName, All).Invoke(f, args); }
-        static void Click(frmMain f, string strHandler) { Call(f, strHandler, null, EventArgs.Empty); }
+        static object Get(frmMain f, string strName) { return Ui.Get<object>(f, strName); }
+        static void Set(frmMain f, string strName, object value) { Ui.Set(f, strName, value); }
+        static object Call(frmMain f, string strName, params object[] args) { return Ui.Call(f, strName, args); }
+        static void Click(frmMain f, string strHandler) { Ui.Click(f, strHandler); }
 
         [Fact]
         public void GenerateTraces_OutlinesEachNetAndFillsThePathArraysTheGCodeReads()
         {
-            frmMain f = NewForm();
-            DrawBoard(f);
-            Click(f, "btnGenerateTraces_Click");
+            Ui.Run(() =>
+            {
+                frmMain f = Ui.NewMainForm();
+                DrawBoard(f);
+                Click(f, "btnGenerateTraces_Click");
 
-            int intBoardWidth = (int)Get(f, "mintPCBDrawBoardWidth");
-            int intMirror = intBoardWidth + (int)Get(f, "mintMatrixHoleWidth");
-            Rectangle[] rMatrix = (Rectangle[])Get(f, "mRectMatrixHole");
-            int intColumns = (int)Get(f, "mintMatrixHoleColumnCount");
-            Assert.Equal(2, (int)Get(f, "mintConnectedLineCollectionCount"));
-            Assert.Equal(2, (int)Get(f, "mintConnectedLineCollectionFlippedWithNoDuplicatesCount"));
-            // Biggest first: the L-shaped net, outlined on its copper's edge pixels and mirrored.
-            GraphicsPath gpBiggest = ((GraphicsPath[])Get(f, "gpConnectedLineCollectionFlippedWithNoDuplicates"))[0];
-            Rectangle rTopLeft = rMatrix[2 * intColumns + 2];
-            Rectangle rBottomRight = rMatrix[6 * intColumns + 6];
-            Assert.Equal(7, gpBiggest.PointCount);
-            Assert.Equal(new RectangleF(intMirror - (rBottomRight.Right - 1), rTopLeft.Y, rBottomRight.Right - 1 - rTopLeft.X, rBottomRight.Bottom - 1 - rTopLeft.Y), gpBiggest.GetBounds());
-            Assert.Equal(gpBiggest.PathPoints[0], gpBiggest.PathPoints[6]);
+                int intBoardWidth = (int)Get(f, "mintPCBDrawBoardWidth");
+                int intMirror = intBoardWidth + (int)Get(f, "mintMatrixHoleWidth");
+                Rectangle[] rMatrix = (Rectangle[])Get(f, "mRectMatrixHole");
+                int intColumns = (int)Get(f, "mintMatrixHoleColumnCount");
+                Assert.Equal(2, (int)Get(f, "mintConnectedLineCollectionCount"));
+                Assert.Equal(2, (int)Get(f, "mintConnectedLineCollectionFlippedWithNoDuplicatesCount"));
+                // Biggest first: the L-shaped net, outlined on its copper's edge pixels and mirrored.
+                GraphicsPath gpBiggest = ((GraphicsPath[])Get(f, "gpConnectedLineCollectionFlippedWithNoDuplicates"))[0];
+                Rectangle rTopLeft = rMatrix[2 * intColumns + 2];
+                Rectangle rBottomRight = rMatrix[6 * intColumns + 6];
+                Assert.Equal(7, gpBiggest.PointCount);
+                Assert.Equal(new RectangleF(intMirror - (rBottomRight.Right - 1), rTopLeft.Y, rBottomRight.Right - 1 - rTopLeft.X, rBottomRight.Bottom - 1 - rTopLeft.Y), gpBiggest.GetBounds());
+                Assert.Equal(gpBiggest.PathPoints[0], gpBiggest.PathPoints[6]);
 
-            // Only the drill hole no line reaches gets an outline; one screw hole, one perimeter cut.
-            Assert.Equal(1, (int)Get(f, "mintpathDrillHoleOutlinesCount"));
-            Rectangle rLonely = rMatrix[15 * intColumns + 20];
-            Assert.Equal(new RectangleF(intMirror - rLonely.Right, rLonely.Y, rLonely.Width, rLonely.Height), ((GraphicsPath[])Get(f, "pathDrillHoleOutlines"))[0].GetBounds());
-            Assert.Equal(1, (int)Get(f, "mintpathScrewlHolesCount"));
-            Assert.Equal(1, (int)Get(f, "mintpathScrewlHolesOutlinesCount"));
-            Assert.Equal(1, (int)Get(f, "mintpathPerimiterCutsCount"));
-            GraphicsPath gpCut = ((GraphicsPath[])Get(f, "pathPerimiterCuts"))[0];
-            Assert.Equal(gpCut.PathPoints[0], gpCut.PathPoints[gpCut.PointCount - 1]);
-            Assert.Equal(intMirror - 520, ((int[])Get(f, "mintPreDrillX"))[0]);
-            Assert.Equal(520, ((int[])Get(f, "mintPreDrillY"))[0]);
+                // Only the drill hole no line reaches gets an outline; one screw hole, one perimeter cut.
+                Assert.Equal(1, (int)Get(f, "mintpathDrillHoleOutlinesCount"));
+                Rectangle rLonely = rMatrix[15 * intColumns + 20];
+                Assert.Equal(new RectangleF(intMirror - rLonely.Right, rLonely.Y, rLonely.Width, rLonely.Height), ((GraphicsPath[])Get(f, "pathDrillHoleOutlines"))[0].GetBounds());
+                Assert.Equal(1, (int)Get(f, "mintpathScrewlHolesCount"));
+                Assert.Equal(1, (int)Get(f, "mintpathScrewlHolesOutlinesCount"));
+                Assert.Equal(1, (int)Get(f, "mintpathPerimiterCutsCount"));
+                GraphicsPath gpCut = ((GraphicsPath[])Get(f, "pathPerimiterCuts"))[0];
+                Assert.Equal(gpCut.PathPoints[0], gpCut.PathPoints[gpCut.PointCount - 1]);
+                Assert.Equal(intMirror - 520, ((int[])Get(f, "mintPreDrillX"))[0]);
+                Assert.Equal(520, ((int[])Get(f, "mintPreDrillY"))[0]);
 
-            // The traces view shows the outlines where the board was drawn; the button toggles back.
-            PictureBox picTrace = (PictureBox)Get(f, "picTrace");
-            PictureBox picPCB = (PictureBox)Get(f, "picPCB");
-            Assert.True(picTrace.Visible);
-            Assert.False(picPCB.Visible);
-            Bitmap bmpTraces = (Bitmap)picTrace.Image;
-            Assert.Contains(Color.Red.ToArgb(), new[] { -1, 0 }.SelectMany(x => new[] { -1, 0 }.Select(y => bmpTraces.GetPixel(rTopLeft.X + x, rTopLeft.Y + y).ToArgb())));
-            Assert.Equal(Color.Black.ToArgb(), bmpTraces.GetPixel(rTopLeft.X + 12, rTopLeft.Y + 12).ToArgb());
-            Click(f, "btnPCB_Click");
-            Assert.True(picPCB.Visible);
-            Assert.False(picTrace.Visible);
-            Click(f, "btnPCB_Click");
-            Assert.True(picTrace.Visible);
+                // The traces view shows the outlines where the board was drawn; the button toggles back.
+                PictureBox picTrace = (PictureBox)Get(f, "picTrace");
+                PictureBox picPCB = (PictureBox)Get(f, "picPCB");
+                Assert.True(picTrace.Visible);
+                Assert.False(picPCB.Visible);
+                Bitmap bmpTraces = (Bitmap)picTrace.Image;
+                Assert.Contains(Color.Red.ToArgb(), new[] { -1, 0 }.SelectMany(x => new[] { -1, 0 }.Select(y => bmpTraces.GetPixel(rTopLeft.X + x, rTopLeft.Y + y).ToArgb())));
+                Assert.Equal(Color.Black.ToArgb(), bmpTraces.GetPixel(rTopLeft.X + 12, rTopLeft.Y + 12).ToArgb());
+                Click(f, "btnPCB_Click");
+                Assert.True(picPCB.Visible);
+                Assert.False(picTrace.Visible);
+                Click(f, "btnPCB_Click");
+                Assert.True(picTrace.Visible);
+                f.Close();
+            });
         }
 
         [Fact]
         public void GenerateGCode_WithLicence_WritesTheNgcFileAndListsIt()
         {
-            frmMain f = NewForm();
-            DrawBoard(f);
-            Click(f, "btnGenerateTraces_Click");
-            Set(f, "mstrLicenseLevel", "7");
-            Set(f, "mstrPCBName", "TwoNets");
-            Click(f, "btnGenerateGCode_Click");
+            Ui.Run(() =>
+            {
+                frmMain f = Ui.NewMainForm();
+                DrawBoard(f);
+                Click(f, "btnGenerateTraces_Click");
+                Set(f, "mstrLicenseLevel", "7");
+                Set(f, "mstrPCBName", "TwoNets");
+                Click(f, "btnGenerateGCode_Click");
 
-            string strGCode = File.ReadAllText((string)Get(f, "mstrGCodeFilesDirInPCBMaker") + "\\TwoNets.ngc");
-            int intTraces = strGCode.IndexOf("(TRACES)");
-            string strTraces = strGCode.Substring(intTraces, strGCode.IndexOf("(LONELY DRILL HOLE") - intTraces);
-            Assert.Equal(2, strTraces.Split(new[] { "G01 Z1 " }, StringSplitOptions.None).Length - 1);
-            Assert.Contains("SCREW HOLE", strGCode);
-            int intDrills = strGCode.IndexOf("(DRILL HOLES USING DRILL BIT)");
-            Assert.True(intDrills > 0);
-            Assert.True(strGCode.IndexOf("SIZE 0.9)", intDrills) < strGCode.IndexOf("SIZE 1.2)", intDrills));
-            ListBox lstGCodeFiles = (ListBox)Get(f, "lstGCodeFiles");
-            Assert.Equal("TwoNets.ngc", lstGCodeFiles.SelectedItem.ToString());
-            Assert.True(((Panel)Get(f, "pnlGCode")).Visible);
+                string strGCode = File.ReadAllText((string)Get(f, "mstrGCodeFilesDirInPCBMaker") + "\\TwoNets.ngc");
+                int intTraces = strGCode.IndexOf("(TRACES)");
+                string strTraces = strGCode.Substring(intTraces, strGCode.IndexOf("(LONELY DRILL HOLE") - intTraces);
+                Assert.Equal(2, strTraces.Split(new[] { "G01 Z1 " }, StringSplitOptions.None).Length - 1);
+                Assert.Contains("SCREW HOLE", strGCode);
+                int intDrills = strGCode.IndexOf("(DRILL HOLES USING DRILL BIT)");
+                Assert.True(intDrills > 0);
+                Assert.True(strGCode.IndexOf("SIZE 0.9)", intDrills) < strGCode.IndexOf("SIZE 1.2)", intDrills));
+                ListBox lstGCodeFiles = (ListBox)Get(f, "lstGCodeFiles");
+                Assert.Equal("TwoNets.ngc", lstGCodeFiles.SelectedItem.ToString());
+                Assert.True(((Panel)Get(f, "pnlGCode")).Visible);
+                f.Close();
+            });
         }
 
         [Fact]
         public void GenerateGCode_WithoutLicence_ShowsTheRefusalAndWritesNothing()
         {
-            frmMain f = NewForm();
-            DrawBoard(f);
-            Click(f, "btnGenerateTraces_Click");
-            string strDir = (string)Get(f, "mstrGCodeFilesDirInPCBMaker");
-            int intFiles = Directory.GetFiles(strDir).Length;
+            Ui.Run(() =>
+            {
+                frmMain f = Ui.NewMainForm();
+                DrawBoard(f);
+                Click(f, "btnGenerateTraces_Click");
+                string strDir = (string)Get(f, "mstrGCodeFilesDirInPCBMaker");
+                int intFiles = Directory.GetFiles(strDir).Length;
 
-            string strMessage = AnswerMessageBox(() => Click(f, "btnGenerateGCode_Click"));
+                List<string> strMessages = Ui.AnswerDialogs(() => Click(f, "btnGenerateGCode_Click"));
 
-            Assert.Equal("To access this feature, please upgrade your license.", strMessage);
-            Assert.Equal(intFiles, Directory.GetFiles(strDir).Length);
+                Assert.Equal(new[] { "To access this feature, please upgrade your license." }, strMessages);
+                Assert.Equal(intFiles, Directory.GetFiles(strDir).Length);
+                f.Close();
+            });
         }
 
         [Fact]
         public void GCodePanel_OpensAFileAndTheZUpAndSearchButtonsMoveTheCaret()
         {
-            frmMain f = NewForm();
-            string strZUp = "G01 Z" + ((double)Get(f, "mdblZSafeHeight")).ToString() + " F600";
-            string strGCode = "G90\r\n(TRACES)\r\n" + strZUp + "\r\nG01 X1 Y1 F600\r\n(DRILL HOLES USING DRILL BIT)\r\n" + strZUp + "\r\nG01 X2 Y2 F600\r\n";
-            File.WriteAllText((string)Get(f, "mstrGCodeFilesDirInPCBMaker") + "\\Panel.ngc", strGCode);
+            Ui.Run(() =>
+            {
+                frmMain f = Ui.NewMainForm();
+                string strZUp = "G01 Z" + ((double)Get(f, "mdblZSafeHeight")).ToString() + " F600";
+                string strGCode = "G90\r\n(TRACES)\r\n" + strZUp + "\r\nG01 X1 Y1 F600\r\n(DRILL HOLES USING DRILL BIT)\r\n" + strZUp + "\r\nG01 X2 Y2 F600\r\n";
+                File.WriteAllText((string)Get(f, "mstrGCodeFilesDirInPCBMaker") + "\\Panel.ngc", strGCode);
 
-            Click(f, "btnGCodeFiles_Click");
-            Assert.True(((Panel)Get(f, "pnlGCode")).Visible);
-            Click(f, "btnRefreshGCodeFiles_Click");
-            ListBox lstGCodeFiles = (ListBox)Get(f, "lstGCodeFiles");
-            lstGCodeFiles.SelectedItem = "Panel.ngc";
-            Click(f, "lstGCodeFiles_DoubleClick");
-            TextBox txtGCode = (TextBox)Get(f, "txtGCode");
-            Assert.Equal(strGCode, txtGCode.Text);
-            Assert.True(txtGCode.Visible);
+                Click(f, "btnGCodeFiles_Click");
+                Assert.True(((Panel)Get(f, "pnlGCode")).Visible);
+                Click(f, "btnRefreshGCodeFiles_Click");
+                ListBox lstGCodeFiles = (ListBox)Get(f, "lstGCodeFiles");
+                lstGCodeFiles.SelectedItem = "Panel.ngc";
+                Click(f, "lstGCodeFiles_DoubleClick");
+                TextBox txtGCode = (TextBox)Get(f, "txtGCode");
+                Assert.Equal(strGCode, txtGCode.Text);
+                Assert.True(txtGCode.Visible);
 
-            txtGCode.SelectionStart = 0;
-            Click(f, "btnNextObject_Click");
-            Assert.Equal(2, LineOfCaret(txtGCode));
-            Assert.Equal(strZUp, txtGCode.SelectedText);
-            Click(f, "btnNextObject_Click");
-            Assert.Equal(5, LineOfCaret(txtGCode));
-            Click(f, "btnPreviousObject_Click");
-            Assert.Equal(2, LineOfCaret(txtGCode));
-            ((ComboBox)Get(f, "cboSearchText")).Text = "DRILL";
-            Click(f, "btnSearchGCodeText_Click");
-            Assert.Equal(4, LineOfCaret(txtGCode));
+                txtGCode.SelectionStart = 0;
+                Click(f, "btnNextObject_Click");
+                Assert.Equal(2, LineOfCaret(txtGCode));
+                Assert.Equal(strZUp, txtGCode.SelectedText);
+                Click(f, "btnNextObject_Click");
+                Assert.Equal(5, LineOfCaret(txtGCode));
+                Click(f, "btnPreviousObject_Click");
+                Assert.Equal(2, LineOfCaret(txtGCode));
+                ((ComboBox)Get(f, "cboSearchText")).Text = "DRILL";
+                Click(f, "btnSearchGCodeText_Click");
+                Assert.Equal(4, LineOfCaret(txtGCode));
 
-            Click(f, "btnViewGCodeText_Click");
-            Assert.False(txtGCode.Visible);
-            Click(f, "btnGCodeFiles_Click");
-            Assert.False(((Panel)Get(f, "pnlGCode")).Visible);
+                Click(f, "btnViewGCodeText_Click");
+                Assert.False(txtGCode.Visible);
+                Click(f, "btnGCodeFiles_Click");
+                Assert.False(((Panel)Get(f, "pnlGCode")).Visible);
+                f.Close();
+            });
         }
 
         [Fact]
         public void GCodeSettings_SaveAndLoadBackEveryField()
         {
-            frmMain f = NewForm();
-            string[] strFields = { "mdblZSafeHeight", "mdblZHeightForBitChanges", "mdblZDownHeightForTraces", "mdblZDownHeightForVBitPreDrills",
-                "mdblZDownHeightForDrills", "mdblZInitialDownHeightForPerimeterCuts", "mdblZDownFeedRateTo1mm", "mdblZDrilDownPenetrateFeedRate",
-                "mdblVBitFeedRate", "mdblDrillHoleIsolationTracesFeedRate", "mdblMillingBitFeedRate", "mdblG00FeedRate", "mdblZUpFeedRate",
-                "mintNumberOfExtraPassesTraceMilling", "mdblZDepthPerExtraPassTraceMilling", "mintXandYOffSetEveryOtherPass",
-                "mdblXandYOffSetEveryOtherPass", "mintNumberOfPassesPerimeterMilling", "mdblZDepthPerPassPerimeterMilling", "mdblXScale",
-                "mdblYScale", "mintGenGCodeForDrillHolesOnly", "mintSkipPreDrillsWithVBit", "mintDoTracesOfOutlinesOfScrewHolesAndPerimiterOnly",
-                "mintRemoveDuplicateLines", "mintSaveAllGCodeToOneFile", "mintDoNotStopForBitChangesUnder1mm", "mintAddX0Y0PositionMarker",
-                "mintAddZUpDownToMakeAccelerationWork", "mintSortGCode", "mintSwapXYAxes", "mintRepeaterNumerOfCols", "mintRepeaterNumerOfRows",
-                "mintRepeaterSpaceBetweenCols", "mintRepeaterSpaceBetweenRows" };
-            Click(f, "radioVBitMilling_Click");
-            Click(f, "btnGCodeSettings_Click");
-            string[] strTextBoxes = { "txtZSafeHeight", "txtZHeightForBitChanges", "txtZDownHeightForTraces", "txtZDownHeightForVBitPreDrills",
-                "txtZDownHeightForDrills", "txtZInitialDownHeightForPerimeterCuts", "txtZDownFeedRateTo1mm", "txtVBitFeedRate",
-                "txtDrillHoleIsolationTracesFeedRate", "txtZDrilDownPenetrateFeedRate", "txtMillingBitFeedRate", "txtG00FeedRate", "txtZUpFeedRate",
-                "txtNumberOfExtraPassesTraceMilling", "txtZDepthPerExtraPassesTraceMilling", "txtXandYOffSetOnEveryOtherPass",
-                "txtNumberOfPassesPerimeterMilling", "txtZDepthPerPassPerimeterMilling", "txtXScale", "txtYScale", "txtRepeaterNumerOfCols",
-                "txtRepeaterNumerOfRows", "txtRepeaterSpaceBetweenCols", "txtRepeaterSpaceBetweenRows" };
-            for (int i = 0; i < strTextBoxes.Length; i++)
+            Ui.Run(() =>
             {
-                ((TextBox)Get(f, strTextBoxes[i])).Text = (i + 2).ToString();
-            }
-            foreach (string strCheckBox in new[] { "chkOffSetOnEveryOtherPass", "chkGenGCodeForDrillHolesOnly", "chkSkipPreDrillsWithVBit",
-                "chkDoTracesOfOutlinesOfScrewHolesAndPerimiterOnly", "chkRemoveDuplicateLines", "chkDoNotStopForBitChangesUnder1mm",
-                "chkAddX0Y0PositionMarker", "chkAddZUpDownToMakeAccelerationWork", "chkSortGCode", "chkSwapXYAxes" })
-            {
-                ((CheckBox)Get(f, strCheckBox)).Checked = true;
-            }
-            Click(f, "btnSaveGCodeSettings_Click");
-            object[] saved = strFields.Select(x => Get(f, x)).ToArray();
-            Assert.Equal(1, (int)Get(f, "mintAddZUpDownToMakeAccelerationWork"));
+                frmMain f = Ui.NewMainForm();
+                string[] strFields = { "mdblZSafeHeight", "mdblZHeightForBitChanges", "mdblZDownHeightForTraces", "mdblZDownHeightForVBitPreDrills",
+                    "mdblZDownHeightForDrills", "mdblZInitialDownHeightForPerimeterCuts", "mdblZDownFeedRateTo1mm", "mdblZDrilDownPenetrateFeedRate",
+                    "mdblVBitFeedRate", "mdblDrillHoleIsolationTracesFeedRate", "mdblMillingBitFeedRate", "mdblG00FeedRate", "mdblZUpFeedRate",
+                    "mintNumberOfExtraPassesTraceMilling", "mdblZDepthPerExtraPassTraceMilling", "mintXandYOffSetEveryOtherPass",
+                    "mdblXandYOffSetEveryOtherPass", "mintNumberOfPassesPerimeterMilling", "mdblZDepthPerPassPerimeterMilling", "mdblXScale",
+                    "mdblYScale", "mintGenGCodeForDrillHolesOnly", "mintSkipPreDrillsWithVBit", "mintDoTracesOfOutlinesOfScrewHolesAndPerimiterOnly",
+                    "mintRemoveDuplicateLines", "mintSaveAllGCodeToOneFile", "mintDoNotStopForBitChangesUnder1mm", "mintAddX0Y0PositionMarker",
+                    "mintAddZUpDownToMakeAccelerationWork", "mintSortGCode", "mintSwapXYAxes", "mintRepeaterNumerOfCols", "mintRepeaterNumerOfRows",
+                    "mintRepeaterSpaceBetweenCols", "mintRepeaterSpaceBetweenRows" };
+                Click(f, "radioVBitMilling_Click");
+                Click(f, "btnGCodeSettings_Click");
+                string[] strTextBoxes = { "txtZSafeHeight", "txtZHeightForBitChanges", "txtZDownHeightForTraces", "txtZDownHeightForVBitPreDrills",
+                    "txtZDownHeightForDrills", "txtZInitialDownHeightForPerimeterCuts", "txtZDownFeedRateTo1mm", "txtVBitFeedRate",
+                    "txtDrillHoleIsolationTracesFeedRate", "txtZDrilDownPenetrateFeedRate", "txtMillingBitFeedRate", "txtG00FeedRate", "txtZUpFeedRate",
+                    "txtNumberOfExtraPassesTraceMilling", "txtZDepthPerExtraPassesTraceMilling", "txtXandYOffSetOnEveryOtherPass",
+                    "txtNumberOfPassesPerimeterMilling", "txtZDepthPerPassPerimeterMilling", "txtXScale", "txtYScale", "txtRepeaterNumerOfCols",
+                    "txtRepeaterNumerOfRows", "txtRepeaterSpaceBetweenCols", "txtRepeaterSpaceBetweenRows" };
+                for (int i = 0; i < strTextBoxes.Length; i++)
+                {
+                    ((TextBox)Get(f, strTextBoxes[i])).Text = (i + 2).ToString();
+                }
+                foreach (string strCheckBox in new[] { "chkOffSetOnEveryOtherPass", "chkGenGCodeForDrillHolesOnly", "chkSkipPreDrillsWithVBit",
+                    "chkDoTracesOfOutlinesOfScrewHolesAndPerimiterOnly", "chkRemoveDuplicateLines", "chkDoNotStopForBitChangesUnder1mm",
+                    "chkAddX0Y0PositionMarker", "chkAddZUpDownToMakeAccelerationWork", "chkSortGCode", "chkSwapXYAxes" })
+                {
+                    ((CheckBox)Get(f, strCheckBox)).Checked = true;
+                }
+                Click(f, "btnSaveGCodeSettings_Click");
+                object[] saved = strFields.Select(x => Get(f, x)).ToArray();
+                Assert.Equal(1, (int)Get(f, "mintAddZUpDownToMakeAccelerationWork"));
 
-            Click(f, "btnDefaultScribeScratchMillingSettings_Click");
-            Click(f, "btnApplyGCodeSettings_Click");
-            Set(f, "mintSaveAllGCodeToOneFile", 0);
-            Click(f, "radioVBitMilling_Click");
+                Click(f, "btnDefaultScribeScratchMillingSettings_Click");
+                Click(f, "btnApplyGCodeSettings_Click");
+                Set(f, "mintSaveAllGCodeToOneFile", 0);
+                Click(f, "radioVBitMilling_Click");
 
-            for (int i = 0; i < strFields.Length; i++)
-            {
-                Assert.True(saved[i].Equals(Get(f, strFields[i])), strFields[i]);
-            }
+                for (int i = 0; i < strFields.Length; i++)
+                {
+                    Assert.True(saved[i].Equals(Get(f, strFields[i])), strFields[i]);
+                }
+                f.Close();
+            });
         }
 
         // A board as the mouse code leaves it: two nets of lines (one with a drill hole at its
@@ -227,29 +245,6 @@ namespace PCBMaker.Tests
             int intCut = Add(3);
             rObject[intCut] = new Rectangle(10, 10, 1000, 700);
             ((int[])Get(f, "mintPerimeterMillingCutTypeIndex"))[intCut] = 1;
-        }
-
-        // Answers the next MessageBox the way a user does, by clicking its button, and keeps its text.
-        static string AnswerMessageBox(Action action)
-        {
-            string strText = null;
-            Timer tmr = new Timer { Interval = 200 };
-            tmr.Tick += (s, e) =>
-            {
-                foreach (Form frm in Application.OpenForms.Cast<Form>().ToArray())
-                {
-                    if (frm.GetType().Name == "MessageBoxForm")
-                    {
-                        strText = (string)frm.GetType().GetField("msgbox_text", All).GetValue(frm);
-                        tmr.Stop();
-                        frm.Controls.OfType<Button>().First().PerformClick();
-                    }
-                }
-            };
-            tmr.Start();
-            action();
-            tmr.Stop();
-            return strText;
         }
 
         static int LineOfCaret(TextBox txt)
