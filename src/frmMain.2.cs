@@ -400,6 +400,7 @@ namespace PCBMaker
             // the tooltip timer does not run until something restarts it; once running it ticks
             // every 1.5 seconds.
             tmrToolTips.Stop();
+            this.KeyDown += ShowOrHideControlAdjuster_KeyDown;
 
             mintTaskBarHeight = GetTaskbarHeight();
 
