@@ -934,7 +934,7 @@ namespace PCBMaker
 		}
 		private static bool IsPathInsideFolder(string strPath, string strFolder)
 		{
-			string strFolderFullPath = Path.GetFullPath(string.IsNullOrEmpty(strFolder) ? "." : strFolder).TrimEnd('\\', '/') + @"\";
+			string strFolderFullPath = Path.GetFullPath(string.IsNullOrEmpty(strFolder) ? "." : strFolder).TrimEnd('\\', '/') + Path.DirectorySeparatorChar;
 			string strFullPath = Path.GetFullPath(strPath);
 			return strFullPath.StartsWith(strFolderFullPath, StringComparison.OrdinalIgnoreCase);
 		}

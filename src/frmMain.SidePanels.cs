@@ -79,6 +79,7 @@ namespace PCBMaker
                 btnSaveColorScheme.Click += btnSaveColorScheme_Click;
                 btnLoadColorScheme.Click += btnLoadColorScheme_Click;
                 btnClose.Click += btnClose_Click;
+                lstControlToAdjust.SelectedIndex = 0;
                 pnlControlAdjuster.Visible = false;
                 Controls.Add(pnlControlAdjuster);
                 DrawControlAdjuster(picControlAdjuster, 7, 0, 0, 2, 0);
