@@ -376,8 +376,8 @@ namespace PCBMaker
                 gx.DrawPath(pen3, y3);
                 gx.DrawPath(pen4, x4);
             }
-            // The image is assigned before the bitmap is disposed.
-            picBtnX.Image = bm;
+            // A clone is assigned, so the bitmap disposed below is never the one on screen.
+            picBtnX.Image = (Bitmap)bm.Clone();
             bm.Dispose();
             gx.Dispose();
             brhOrange.Dispose();

@@ -182,15 +182,15 @@ namespace PCBMaker.Tests
                 PictureBox picControlAdjuster = Get<PictureBox>(f, "picControlAdjuster");
                 Assert.True(pnlControlAdjuster.Visible);
                 Color[,] mButtonTrayColor = Get<Color[,]>(f, "mButtonTrayColor");
-                Bitmap bmpTray = (Bitmap)Get<PictureBox[]>(f, "picButtonTray")[0].Image;
-                Color colBefore = bmpTray.GetPixel(20, 30);
+                Bitmap bmpBefore = new Bitmap(Get<PictureBox[]>(f, "picButtonTray")[0].Image);
 
                 // Red of tray colour 0: first band column of row 1, near the band's bottom.
                 int intBandWidth = picControlAdjuster.Width / 21;
                 int intRowHeight = picControlAdjuster.Height / 2;
                 Ui.Call(f, "picControlAdjuster_MouseDown", picControlAdjuster, new MouseEventArgs(MouseButtons.Left, 1, intBandWidth / 2, intRowHeight * 2 - 2, 0));
                 Assert.Equal(Convert.ToInt32((double)(intRowHeight - 2) / intRowHeight * 255), (int)mButtonTrayColor[0, 0].R);
-                Assert.NotEqual(colBefore, ((Bitmap)Get<PictureBox[]>(f, "picButtonTray")[0].Image).GetPixel(20, 30));
+                Bitmap bmpAfter = (Bitmap)Get<PictureBox[]>(f, "picButtonTray")[0].Image;
+                Assert.Contains(Enumerable.Range(0, bmpAfter.Width), x => bmpAfter.GetPixel(x, bmpAfter.Height - 10) != bmpBefore.GetPixel(x, bmpAfter.Height - 10));
                 Color colSaved = mButtonTrayColor[0, 0];
 
                 Get<TextBox>(f, "txtColorSchemeName").Text = "Mine";
