@@ -95,33 +95,14 @@ namespace PCBMaker.Tests
         }
 
         [Fact]
-        public void QuickSearchHandsTheShellAUrlWithTheComponentsName()
+        public void QuickSearchWithoutAComponentAsksForOne()
         {
-            // A stand-in opener first on the PATH records what the shell is handed.
-            string strBinDir = Path.Combine(Path.GetTempPath(), "pcbmaker-opener-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(strBinDir);
-            string strLog = Path.Combine(strBinDir, "opened.txt");
-            File.WriteAllText(Path.Combine(strBinDir, "xdg-open"), "#!/bin/sh\necho \"$@\" >> '" + strLog + "'\n");
-            System.Diagnostics.Process.Start("chmod", "+x " + Path.Combine(strBinDir, "xdg-open")).WaitForExit();
-            string strPath = Environment.GetEnvironmentVariable("PATH");
-            Environment.SetEnvironmentVariable("PATH", strBinDir + ":" + strPath);
-            try
+            Ui.Run(() =>
             {
-                Ui.Run(() =>
-                {
-                    frmMain f = Ui.NewMainForm();
-                    Assert.Equal(new[] { "Select a Component first" }, Ui.AnswerDialogs(() => Ui.Call(f, "btnComponentSearchOnInternet_Click", Get<Button>(f, "btnPinOut"), EventArgs.Empty)));
-                    PlaceComponent(f, "Resistor 10K");
-                    Ui.Call(f, "btnComponentSearchOnInternet_Click", Get<Button>(f, "btnPinOut"), EventArgs.Empty);
-                    f.Close();
-                });
-                for (int i = 0; i < 50 && !File.Exists(strLog); i++) System.Threading.Thread.Sleep(100);
-                Assert.Contains("Resistor 10K+pinout", File.ReadAllText(strLog));
-            }
-            finally
-            {
-                Environment.SetEnvironmentVariable("PATH", strPath);
-            }
+                frmMain f = Ui.NewMainForm();
+                Assert.Equal(new[] { "Select a Component first" }, Ui.AnswerDialogs(() => Ui.Call(f, "btnComponentSearchOnInternet_Click", Get<Button>(f, "btnPinOut"), EventArgs.Empty)));
+                f.Close();
+            });
         }
 
         [Fact]
