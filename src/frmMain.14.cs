@@ -1084,7 +1084,7 @@ namespace PCBMaker
 
         private void frmMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-
+            tmrToolTips.Stop();
         }
 
         /// <summary>

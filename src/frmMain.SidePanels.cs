@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
@@ -11,24 +12,37 @@ namespace PCBMaker
         {
             // Shows the tip of the control under the pointer in picToolTips, or hides it.
             Point ptCursor = Cursor.Position;
-            for (int i = 0; i < mintToolTipControlCount; i++)
+            Control ctrlUnder = this;
+            Control ctrlChild;
+            while ((ctrlChild = ctrlUnder.GetChildAtPoint(ctrlUnder.PointToClient(ptCursor), GetChildAtPointSkip.Invisible)) != null)
             {
-                Control[] arrCtrl = Controls.Find(mstrToolTipControlName[i], true);
-                if (arrCtrl.Length > 0 && arrCtrl[0].Visible && arrCtrl[0].RectangleToScreen(arrCtrl[0].ClientRectangle).Contains(ptCursor))
-                {
-                    mintToolTipControlIndex = i;
-                    Size sizText = TextRenderer.MeasureText(mstrToolTipText[i], new Font("Arial", 13F));
-                    picToolTips.Size = new Size(sizText.Width + 40, sizText.Height + 36);
-                    Point pt = PointToClient(ptCursor);
-                    picToolTips.Location = new Point(Math.Min(pt.X + 10, ClientSize.Width - picToolTips.Width), pt.Y + 20);
-                    picToolTips.Visible = true;
-                    picToolTips.BringToFront();
-                    picToolTips.Invalidate();
-                    return;
-                }
+                ctrlUnder = ctrlChild;
             }
-            picToolTips.Visible = false;
+            int intTray = Array.IndexOf(picButtonTray, ctrlUnder);
+            if (intTray != -1)
+            {
+                // A tray slot stands for the button under the tray in left-to-right order, as picButtonTray_MouseDown clicks them.
+                Control ctrlTray = ctrlUnder;
+                Button[] arrButtons = Controls.OfType<Button>().Where(b => b.Visible && ctrlTray.Bounds.Contains(b.Left + 1, b.Top + b.Height / 2)).OrderBy(b => b.Left).ToArray();
+                int intSlot = ctrlTray.PointToClient(ptCursor).X / (ctrlTray.Width / mintButtonTrayButtonCount[intTray]);
+                ctrlUnder = intSlot < arrButtons.Length ? arrButtons[intSlot] : ctrlTray;
+            }
+            int i = Array.IndexOf(mstrToolTipControlName, ctrlUnder.Name, 0, mintToolTipControlCount);
+            if (i == -1)
+            {
+                picToolTips.Visible = false;
+                return;
+            }
+            mintToolTipControlIndex = i;
+            Size sizText = TextRenderer.MeasureText(mstrToolTipText[i], new Font("Arial", 13F));
+            picToolTips.Size = new Size(sizText.Width + 40, sizText.Height + 36);
+            Point pt = PointToClient(ptCursor);
+            picToolTips.Location = new Point(Math.Min(pt.X + 10, ClientSize.Width - picToolTips.Width), pt.Y + 20);
+            picToolTips.Visible = true;
+            picToolTips.BringToFront();
+            picToolTips.Invalidate();
         }
+
         private void DrawToolTip(DrawToolTipEventArgs e, object sender)
         {
             e.DrawBackground();

@@ -129,8 +129,9 @@ namespace PCBMaker.Tests
                 string strDataDir = Ui.NewAppData();
                 frmMain f = Ui.NewMainForm(strDataDir);
                 PictureBox picToolTips = Get<PictureBox>(f, "picToolTips");
-                Button btnText = Get<Button>(f, "btnText");
-                Cursor.Position = btnText.PointToScreen(new Point(btnText.Width / 2, btnText.Height / 2));
+                // The middle of the "Text" slot of the editing tray that covers the buttons.
+                PictureBox picTray = Get<PictureBox[]>(f, "picButtonTray")[3];
+                Cursor.Position = picTray.PointToScreen(new Point(picTray.Width * 9 / 10, picTray.Height / 2));
                 DateTime dtmEnd = DateTime.Now.AddSeconds(2);
                 while (DateTime.Now < dtmEnd) Application.DoEvents();
                 Assert.True(picToolTips.Visible);
