@@ -733,6 +733,7 @@ namespace PCBMaker
         private void makeCapacitorToolStripMenuItem_Click(Object sender, EventArgs e)
         {
             frmMakeMiscComponents frmMMC = new frmMakeMiscComponents();
+            frmMMC.Text = "Make Capacitor";
             frmMMC.ShowDialog();
             frmMMC.Dispose();
         }
