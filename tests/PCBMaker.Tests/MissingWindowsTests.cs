@@ -344,7 +344,7 @@ namespace PCBMaker.Tests
                 Assert.Equal(3, strCode.Split(new[] { "\r\n" }, StringSplitOptions.RemoveEmptyEntries).Length);
                 string strSource = "public static class HardCode { public static string Text() { " + strCode + " return strText; } }";
                 CompilerResults results = new CSharpCodeProvider().CompileAssemblyFromSource(new CompilerParameters { GenerateInMemory = true }, strSource);
-                Assert.Empty(results.Errors.Cast<CompilerError>().Where(err => !err.IsWarning));
+                Assert.DoesNotContain(results.Errors.Cast<CompilerError>(), err => !err.IsWarning);
                 Assert.Equal(strText, results.CompiledAssembly.GetType("HardCode").GetMethod("Text").Invoke(null, null));
 
                 string strKept = null;
