@@ -51,6 +51,12 @@ namespace PCBMaker
             bmpComponent.Save(strComponentImagesPath + "\\" + strComponentName + ".png", ImageFormat.Png);
             File.WriteAllText(strComponentObjectsPath + "\\" + strComponentName + ".txt", strComponentText + strHoles);
 
+            // The encoded twins, which the components panel and the editor's edit mode read.
+            frmMain.MkDir(strComponentImagesPath.Replace("Component Images", "Component Images Encrypted"));
+            frmMain.MkDir(strComponentObjectsPath.Replace("Component Objects", "Component Objects Encrypted"));
+            frmMain.SaveImageAsEncryptedText(strComponentImagesPath + "\\" + strComponentName + ".png");
+            File.WriteAllText(strComponentObjectsPath.Replace("Component Objects", "Component Objects Encrypted") + "\\" + strComponentName + ".enc", frmMain.Ren3ASP(strComponentText + strHoles));
+
             imgGoldMetal4.Dispose();
             brPadRing.Dispose();
             gComponent.Dispose();
