@@ -118,6 +118,10 @@ namespace PCBMaker
                     intYDiff);
             }
             RePathAndReDrawEverything(0, 0, 0);
+            if (pnlMakeComponent.Visible == false)
+            {
+                SavePCBBackupFile();
+            }
             // Draw mode 77 keeps its mode after a rotation; a null sender marks a call from code,
             // which also leaves the mode unchanged.
             if(mintDrawMode != 77)
