@@ -85,13 +85,12 @@ namespace PCBMaker
 
         /// <summary>
         /// Writes the drawing as CRLF text, one value a line, in the order LoadPCBDrawing reads: the object
-        /// count, the group count, then 27 lines for each object. Numbers use the invariant culture.
+        /// count, then 28 lines for each object. Numbers use the invariant culture.
         /// </summary>
         private void SavePCBFile(string strFileSpec)
         {
             CultureInfo ci = CultureInfo.InvariantCulture;
             string txt = mintActiveObjectCount.ToString() + "\r\n";
-            txt += mintObjectGroupCount.ToString() + "\r\n";
             for (int i = 0; i < mintActiveObjectCount; i++)
             {
                 txt += mintObjectType[i].ToString() + "\r\n";
@@ -121,6 +120,7 @@ namespace PCBMaker
                 txt += mintObjectcboComponentIndex[i].ToString() + "\r\n";
                 txt += mintConnectorTabRelatedDrillHoleIndex[i].ToString() + "\r\n";
                 txt += mstrConnectorPinTrace[i] + "\r\n";
+                txt += mstrObjectComponentPinDescArray[i] + "\r\n";
             }
             StreamWriter sw = new StreamWriter(strFileSpec);
             sw.Write(txt);
@@ -159,7 +159,6 @@ namespace PCBMaker
             mintActiveObjectCount = 0;
             mintObjectCount = 0;
             int intCount = Convert.ToInt32(strItemArray[i]); i++;
-            mintObjectGroupCount = Convert.ToInt32(strItemArray[i]); i++;
             for (int j = 0; j < intCount; j++)
             {
                 AddNewObject();
@@ -184,22 +183,12 @@ namespace PCBMaker
                 mintObjectcboComponentIndex[k] = Convert.ToInt32(strItemArray[i]); i++;
                 mintConnectorTabRelatedDrillHoleIndex[k] = Convert.ToInt32(strItemArray[i]); i++;
                 mstrConnectorPinTrace[k] = strItemArray[i]; i++;
-                // Fonts and component images are rebuilt, not stored.
+                mstrObjectComponentPinDescArray[k] = strItemArray[i]; i++;
+                // Fonts are rebuilt here; a component image is rebuilt from its file by DrawBoard in the redraw below.
+                mBitmapObject[k] = null;
                 if (mintObjectType[k] == 7)
                 {
                     mstrObjectFontFamily[k] = new FontFamily(mstrObjectFontName[k]);
-                    mFontFamily[k] = mstrObjectFontFamily[k];
-                }
-                else if (mintObjectType[k] == 5 && File.Exists(mstrObjectComponentImageFileSpec[k]) == true)
-                {
-                    if (Path.GetExtension(mstrObjectComponentImageFileSpec[k]) == ".enc")
-                    {
-                        mBitmapObject[k] = new Bitmap(DecryptEncryptedImageFile(mstrObjectComponentImageFileSpec[k]));
-                    }
-                    else
-                    {
-                        mBitmapObject[k] = LoadBitmapUnlocked(mstrObjectComponentImageFileSpec[k]);
-                    }
                 }
             }
             mintSelectedObjectCount = 0;
