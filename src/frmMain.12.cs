@@ -118,6 +118,10 @@ namespace PCBMaker
                     intYDiff);
             }
             RePathAndReDrawEverything(0, 0, 0);
+            if (pnlMakeComponent.Visible == false)
+            {
+                SavePCBBackupFile();
+            }
             // Draw mode 77 keeps its mode after a rotation; a null sender marks a call from code,
             // which also leaves the mode unchanged.
             if(mintDrawMode != 77)
@@ -697,7 +701,7 @@ namespace PCBMaker
             {
                 string strObjectDir = GetObjectDirOfComponentLevel();
                 string strImageDir = strObjectDir.Replace("Objects", "Images") + "\\" + strSelectedItem;
-                string strComponentFileSpec = strObjectDir + "\\" + strSelectedItem  + ".txt";
+                string strComponentFileSpec = strObjectDir + "\\" + strSelectedItem  + ".enc";
                 // A folder of images with the item name means another tier follows; a .txt object
                 // file means the item is a part that can be placed.
                 if (Directory.Exists(strImageDir))
