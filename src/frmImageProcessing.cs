@@ -313,8 +313,81 @@ namespace PCBMaker
             InitializeComponent();
         }
 
-        private void frmCropCircles_Load(object sender, EventArgs e)
+        private void frmImageProcessing_Load(object sender, EventArgs e)
         {
+            mintFormLoading = 1;
+
+            cboPerimeterCutShape.Items.Add("Rectangle");
+            cboPerimeterCutShape.Items.Add("Rounded Rectangle");
+            cboPerimeterCutShape.Items.Add("Ellipse");
+            cboPerimeterCutShape.SelectedIndex = 0;
+
+            LoadComponentTypes();
+            LoadMorphData();
+            LoadLastImageProcessingSettings();
+            LoadComponentImages();
+
+            // The component editor's Edit Image copies its image here before opening this window.
+            string strFileSpec = mstrCurrentWorkDir + "\\Image0.png";
+            if (File.Exists(strFileSpec))
+            {
+                mintmbmpDrawCount = 1;
+                mintmbmpDrawIndex = 0;
+                mbmpDraw[mintmbmpDrawIndex] = LoadBitmapUnlocked(strFileSpec);
+                mbmpCurrentOriginal = (Bitmap)mbmpDraw[mintmbmpDrawIndex].Clone();
+                picDraw.Size = mbmpDraw[mintmbmpDrawIndex].Size;
+                picDraw.Image = (Bitmap)mbmpDraw[mintmbmpDrawIndex].Clone();
+            }
+
+            mintFormLoading = 0;
+        }
+
+        /// <summary>
+        /// Turns the key-colour pick on or off; picDraw_MouseDown takes the next click as the key.
+        /// </summary>
+        private void btnKey_Click(object sender, EventArgs e)
+        {
+            if (mintKeyMode == 0)
+            {
+                mintKeyMode = 1;
+                btnKey.BackColor = mColorButtonSelectedBackColor;
+            }
+            else
+            {
+                mintKeyMode = 0;
+                btnKey.BackColor = SystemColors.Control;
+            }
+        }
+
+        private void btnGoBack_Click(object sender, EventArgs e)
+        {
+            if (mintmbmpDrawIndex > 0)
+            {
+                mbmpDraw[mintmbmpDrawIndex] = (Bitmap)mbmpCurrentOriginal.Clone();
+                mintmbmpDrawIndex--;
+                ShowDrawStep();
+            }
+        }
+
+        private void btnGoForward_Click(object sender, EventArgs e)
+        {
+            if (mintmbmpDrawIndex < mintmbmpDrawCount - 1)
+            {
+                mbmpDraw[mintmbmpDrawIndex] = (Bitmap)mbmpCurrentOriginal.Clone();
+                mintmbmpDrawIndex++;
+                ShowDrawStep();
+            }
+        }
+
+        /// <summary>
+        /// Shows the kept step at mintmbmpDrawIndex and makes it the base for the next operation.
+        /// </summary>
+        private void ShowDrawStep()
+        {
+            mbmpCurrentOriginal = (Bitmap)mbmpDraw[mintmbmpDrawIndex].Clone();
+            picDraw.Size = mbmpDraw[mintmbmpDrawIndex].Size;
+            picDraw.Image = (Bitmap)mbmpDraw[mintmbmpDrawIndex].Clone();
+            lblIndex.Text = mintmbmpDrawIndex.ToString();
         }
 
         /// <summary>
