@@ -284,7 +284,7 @@ namespace PCBMaker
                         if (iRow < bmp01.Height && iCol < bmp01.Width)
                         {
                             // Get the R,G,B values for each pixel of the source and destination bitmaps.
-                            System.Drawing.Color pixelSource = bitmapDest.GetPixel(iCol, iRow);
+                            System.Drawing.Color pixelSource = bitmap00.GetPixel(iCol, iRow);
                             System.Drawing.Color pixelDest = bitmapSource.GetPixel(iCol, iRow);
                             // Do linear interpolative blend between source & dest as j advances over mintFrameCount.
                             int iRDelta = pixelDest.R - pixelSource.R;
