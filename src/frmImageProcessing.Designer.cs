@@ -998,6 +998,7 @@ namespace PCBMaker
             // frmImageProcessing
             // 
             this.ClientSize = new System.Drawing.Size(1900, 990);
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Controls.Add(this.btnGoBack);
             this.Controls.Add(this.labelIndex);
             this.Controls.Add(this.lblIndex);
