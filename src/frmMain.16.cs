@@ -226,6 +226,7 @@ namespace PCBMaker
         private void btnPrintTonerTransfer_Click(object sender, EventArgs e)
         {
             var whiteBrush = new SolidBrush(Color.White);
+            PrintDocument1.PrintPage -= PrintPage;
             PrintDocument1.PrintPage += PrintPage;
             PrintDialog1.Document = PrintDocument1;
             // Margins are in hundredths of an inch.

@@ -207,7 +207,7 @@ namespace PCBMaker.Tests
 
         // A board as the mouse code leaves it: two nets of lines (one with a drill hole at its
         // end), a lonely drill hole, a screw hole and a rounded perimeter cut.
-        static void DrawBoard(frmMain f)
+        internal static void DrawBoard(frmMain f)
         {
             Rectangle[] rMatrix = (Rectangle[])Get(f, "mRectMatrixHole");
             Rectangle[] rObject = (Rectangle[])Get(f, "mRectObject");
