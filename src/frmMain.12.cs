@@ -855,7 +855,7 @@ namespace PCBMaker
                 // Unlike the mouse handler, this checks for a folder under the object path, not
                 // the image path.
                 string strImagesDir = strObjectDir + "\\" + strSelectedItem;
-                string strObjectFileSpec = strObjectDir + "\\" + strSelectedItem + ".txt";
+                string strObjectFileSpec = strObjectDir + "\\" + strSelectedItem + ".enc";
                 if (Directory.Exists(strImagesDir))
                 {
                     mintCurrentComponentLevel = mintCurrentComponentLevel + 1;
