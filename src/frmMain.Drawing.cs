@@ -32,6 +32,7 @@ namespace PCBMaker
                 mdblDrillHoleSize[mintObjectIndex] = Convert.ToDouble(cboDrillHoleDiameterInMM.Text);
                 mintObjectComponentRotation[mintObjectIndex] = 0;
                 ReDrawPCB();
+                BackupPCBAfterChange();
             }
             else if (mintDrawMode == 2) // screw hole centred on the click, 0.1016 mm a pixel
             {
@@ -42,6 +43,7 @@ namespace PCBMaker
                 mRectObject[mintObjectIndex] = new Rectangle(e.X - intWidth / 2, e.Y - intHeight / 2, intWidth, intHeight);
                 mintObjectComponentRotation[mintObjectIndex] = 0;
                 ReDrawPCB();
+                BackupPCBAfterChange();
             }
             else if (mintDrawMode == 3) // perimeter cut is dragged out
             {
@@ -148,6 +150,8 @@ namespace PCBMaker
                 mintSelectedUsingRectangle = 0;
                 mRectSelectedArea = GetDraggedRectangle();
                 SelectedAllObjectsInThisRectangle(mRectSelectedArea);
+                ReDrawPCB();
+                return;
             }
             else if (mintDrawOn == 1)
             {
@@ -197,6 +201,7 @@ namespace PCBMaker
                 return;
             }
             ReDrawPCB();
+            BackupPCBAfterChange();
         }
 
         private void frmMain_MouseDown(object sender, MouseEventArgs e)
@@ -254,6 +259,7 @@ namespace PCBMaker
             mintActiveObjectIndex = mintActiveObjectCount - 1;
             mintSelectedObjectCount = 0;
             ReDrawPCB();
+            BackupPCBAfterChange();
         }
 
         private void btnRedo_Click(object sender, EventArgs e)
@@ -268,6 +274,7 @@ namespace PCBMaker
             mintActiveObjectIndex = mintActiveObjectCount - 1;
             mintSelectedObjectCount = 0;
             ReDrawPCB();
+            BackupPCBAfterChange();
         }
 
         private void btnClear_Click(object sender, EventArgs e)
@@ -280,6 +287,7 @@ namespace PCBMaker
             mintSelectedObjectCount = 0;
             mintSelectedMode = 0;
             ReDrawPCB();
+            BackupPCBAfterChange();
         }
 
         private void btnShowObjectList_Click(object sender, EventArgs e)
@@ -311,6 +319,7 @@ namespace PCBMaker
                 Array.Sort(mintSelectedObject, 0, mintSelectedObjectCount);
                 DeleteSelectedObjects();
                 ReDrawPCB();
+                BackupPCBAfterChange();
             }
             else if (e.KeyCode == Keys.F5)
             {
@@ -343,6 +352,12 @@ namespace PCBMaker
             if (mintSelectedObjectCount > 0) RePathAndReDrawSelectedObjects(1);
             picPCB.Refresh();
             lblObjectCount.Text = mintActiveObjectCount.ToString();
+        }
+
+        private void BackupPCBAfterChange()
+        {
+            // The component editor draws on the board too; only a board drawing is backed up.
+            if (pnlMakeComponent.Visible == false) SavePCBBackupFile();
         }
 
         private Rectangle GetDraggedRectangle()
@@ -409,6 +424,7 @@ namespace PCBMaker
             mstrLastComponentUsed = strName;
 
             ReDrawPCB();
+            BackupPCBAfterChange();
             if (chkRepeatAddMode.Checked == false)
             {
                 btnSelectMode.PerformClick();

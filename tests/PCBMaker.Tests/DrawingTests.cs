@@ -48,6 +48,8 @@ namespace PCBMaker.Tests
                 Assert.Equal(Get<Rectangle[]>(f, "mRectMatrixHole")[7 * 76 + 8], Get<Rectangle[]>(f, "mRectObject2")[1]);
                 Assert.Equal(Color.Red.ToArgb(), Pixel(f, Centre(f, 2, 5).X, Centre(f, 2, 5).Y));
                 Assert.Equal("2", Get<Label>(f, "lblObjectCount").Text);
+                // Each line drawn is backed up; the press off the grid changed nothing.
+                Assert.Equal(2, System.IO.Directory.GetFiles(Get<string>(f, "mstrPCBBackupsDir"), "*.pcb").Length);
                 f.Close();
             });
         }
