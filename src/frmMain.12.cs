@@ -611,7 +611,7 @@ namespace PCBMaker
 
         private void makeConnectorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmMakeConnectors makeConnectors = new frmMakeConnectors();
+            frmMakeBigMOSFETS makeConnectors = new frmMakeBigMOSFETS();
             makeConnectors.StartPosition = FormStartPosition.CenterParent;
             makeConnectors.ShowDialog();
         }
