@@ -337,6 +337,8 @@ namespace PCBMaker
                 i += 1;
                 mintAddX0Y0PositionMarker = Convert.ToInt32(strValues[i]);
                 i += 1;
+                mintAddZUpDownToMakeAccelerationWork = Convert.ToInt32(strValues[i]);
+                i += 1;
                 mintSortGCode = Convert.ToInt32(strValues[i]);
                 i += 1;
                 mintSwapXYAxes = Convert.ToInt32(strValues[i]);
@@ -733,6 +735,7 @@ namespace PCBMaker
         private void makeCapacitorToolStripMenuItem_Click(Object sender, EventArgs e)
         {
             frmMakeMiscComponents frmMMC = new frmMakeMiscComponents();
+            frmMMC.Text = "Make Capacitor";
             frmMMC.ShowDialog();
             frmMMC.Dispose();
         }
