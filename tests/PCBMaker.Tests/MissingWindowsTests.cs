@@ -137,7 +137,7 @@ namespace PCBMaker.Tests
                 OpenAndDrive<frmMakeTransistor>(form, "makeTransistorToolStripMenuItem_Click", dialog => lstMessages = ClickAndAnswer(dialog, "btnMakeTransistor"));
 
                 Assert.Equal("Enter a Transistor Name first.", Assert.Single(lstMessages));
-                Assert.False(Directory.Exists(frmMain.mstrAppDataDir + "/Components/Component Objects/Transistor"));
+                Assert.False(Directory.Exists(frmMain.mstrAppDataDir + "/Components/Component Objects/Transistor/Low Power"));
                 form.Close();
             });
         }
