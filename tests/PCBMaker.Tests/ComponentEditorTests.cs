@@ -137,6 +137,21 @@ namespace PCBMaker.Tests
         }
 
         [Fact]
+        public void EncryptAllComponentsRebuildsTheEncodedTwins()
+        {
+            Ui.Run(() =>
+            {
+                frmMain form = Ui.NewMainForm();
+                string strEncoded = Path.Combine(frmMain.mstrAppDataDir, "Components", "Component Objects Encrypted", "Resistor", "Resistor 10K.enc");
+                File.Delete(strEncoded);
+                Ui.AnswerDialogs(() => Ui.Click(form, "encryptAllComponentsToolStripMenuItem_Click"));
+                string strPlain = File.ReadAllText(Path.Combine(frmMain.mstrAppDataDir, "Components", "Component Objects", "Resistor", "Resistor 10K.txt"));
+                Assert.Equal(strPlain, frmMain.DeRen3ASP(File.ReadAllText(strEncoded)));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void OpenFolderWithoutATypeAsksForOne()
         {
             Ui.Run(() =>
