@@ -13,23 +13,6 @@ namespace PCBMaker.Tests
     /// </summary>
     public class HelperWindowsTests
     {
-        /// <summary>Runs the menu handler; while its dialog of type T shows, drives it and closes it.</summary>
-        private static void OpenAndDrive<T>(frmMain form, string strMenuHandler, Action<T> actDrive) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
-                if (dialog == null) return;
-                timer.Stop();
-                try { actDrive(dialog); }
-                finally { dialog.Close(); }
-            };
-            timer.Start();
-            try { Ui.Click(form, strMenuHandler); }
-            finally { timer.Dispose(); }
-        }
-
         private static string Data(string strPath)
         {
             return frmMain.mstrAppDataDir + "/" + strPath;
@@ -77,7 +60,7 @@ namespace PCBMaker.Tests
             {
                 frmMain form = Ui.NewMainForm();
                 Color colorClamped = Color.Empty;
-                OpenAndDrive<frmColorAdjuster>(form, "colorAdjusterToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmColorAdjuster>(form, "colorAdjusterToolStripMenuItem_Click", dialog =>
                 {
                     OpenFirstImage(dialog, "lstOriginalImageFiles", "lstOriginalImageFiles_MouseDoubleClick");
                     VScrollBar sbRed = Ui.Get<VScrollBar>(dialog, "vScrollBar2");
@@ -104,7 +87,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmColorAdjuster>(form, "colorAdjusterToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmColorAdjuster>(form, "colorAdjusterToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<ListBox>(dialog, "lstOriginalImageFiles").SelectedIndex = 0;
                     Ui.Get<Button>(dialog, "btnSaveNewColorPic").PerformClick();
@@ -121,7 +104,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmCropCircles>(form, "cropCirclesToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmCropCircles>(form, "cropCirclesToolStripMenuItem_Click", dialog =>
                 {
                     OpenFirstImage(dialog, "lstComponentImageFiles", "lstComponentImageFiles_MouseDoubleClick");
                     PictureBox picDraw = Ui.Get<PictureBox>(dialog, "picDraw");
@@ -149,7 +132,7 @@ namespace PCBMaker.Tests
             {
                 frmMain form = Ui.NewMainForm();
                 string strShown = null;
-                OpenAndDrive<frmInternetSearchSettings>(form, "componentQuickSearchSettingsToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmInternetSearchSettings>(form, "componentQuickSearchSettingsToolStripMenuItem_Click", dialog =>
                 {
                     TextBox txt = Ui.Get<TextBox>(dialog, "txtInternetSearchSettings");
                     strShown = txt.Text;
@@ -178,7 +161,7 @@ namespace PCBMaker.Tests
                 frmMain form = Ui.NewMainForm();
                 File.Delete(frmMain.mstrInternetSearchURLsFileSpec);
                 string strShown = null;
-                OpenAndDrive<frmInternetSearchSettings>(form, "componentQuickSearchSettingsToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmInternetSearchSettings>(form, "componentQuickSearchSettingsToolStripMenuItem_Click", dialog =>
                     strShown = Ui.Get<TextBox>(dialog, "txtInternetSearchSettings").Text);
 
                 Assert.Equal("", strShown);
@@ -200,7 +183,7 @@ namespace PCBMaker.Tests
                     Ui.Get<TextBox>(dialog, "txtNumberOfPinRowsVertical").Text = "2";
                     Ui.Get<Button>(dialog, "btnMakeHeader").PerformClick();
                 };
-                OpenAndDrive(form, "makeHeaderToolStripMenuItem_Click", actMake);
+                Ui.OpenAndDrive(form, "makeHeaderToolStripMenuItem_Click", actMake);
 
                 Assert.Equal(new Size(125, 50), ImageSize("Components/Component Images/Connector/Header/Test Header.png"));
                 // Black solder mask around each hole.
@@ -213,7 +196,7 @@ namespace PCBMaker.Tests
 
                 // Opened again, the maker offers the last header's inputs.
                 string strStyle = null;
-                OpenAndDrive<frmMakeHeaders>(form, "makeHeaderToolStripMenuItem_Click", dialog => strStyle = Ui.Get<ComboBox>(dialog, "cboHeaderStyle").Text);
+                Ui.OpenAndDrive<frmMakeHeaders>(form, "makeHeaderToolStripMenuItem_Click", dialog => strStyle = Ui.Get<ComboBox>(dialog, "cboHeaderStyle").Text);
                 Assert.Equal("Female", strStyle);
 
                 Ui.Click(form, "btnRefreshComponentTypes_Click");
@@ -229,7 +212,7 @@ namespace PCBMaker.Tests
             {
                 frmMain form = Ui.NewMainForm();
                 Exception ex = null;
-                OpenAndDrive<frmMakeHeaders>(form, "makeHeaderToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeHeaders>(form, "makeHeaderToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtHeaderName").Text = "Bad Header";
                     Ui.Get<ComboBox>(dialog, "cboHeaderStyle").Text = "Male";
@@ -251,7 +234,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmMakeJumperWire>(form, "makeJumperWireToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeJumperWire>(form, "makeJumperWireToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtJumperWireName").Text = "Test Wire";
                     Ui.Get<TextBox>(dialog, "txtJumperWireLengthInMatrixHoles").Text = "4";
@@ -274,7 +257,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmMakeBigMOSFETS>(form, "makeBigMOSFETToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeBigMOSFETS>(form, "makeBigMOSFETToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtBIGMOSFETName").Text = "Test MOSFET";
                     Ui.Get<TextBox>(dialog, "txtTotalNumberOfPins").Text = "3";
@@ -294,7 +277,7 @@ namespace PCBMaker.Tests
 
                 // Make Connectors opens the same maker with the last part's inputs.
                 string strNameShown = null;
-                OpenAndDrive<frmMakeBigMOSFETS>(form, "makeConnectorsToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeBigMOSFETS>(form, "makeConnectorsToolStripMenuItem_Click", dialog =>
                 {
                     strNameShown = Ui.Get<TextBox>(dialog, "txtBIGMOSFETName").Text;
                     Assert.Equal(new[] { "Screw Terminal Connector", "General Connector" }, Ui.Get<ComboBox>(dialog, "cboBIGMOSFETType").Items.Cast<string>());

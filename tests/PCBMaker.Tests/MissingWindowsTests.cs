@@ -16,23 +16,6 @@ namespace PCBMaker.Tests
     /// </summary>
     public class MissingWindowsTests
     {
-        /// <summary>Runs the menu handler; while its dialog of type T shows, drives it and closes it.</summary>
-        private static void OpenAndDrive<T>(frmMain form, string strMenuHandler, Action<T> actDrive) where T : Form
-        {
-            var timer = new System.Windows.Forms.Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
-                if (dialog == null) return;
-                timer.Stop();
-                try { actDrive(dialog); }
-                finally { dialog.Close(); }
-            };
-            timer.Start();
-            try { Ui.Click(form, strMenuHandler); }
-            finally { timer.Dispose(); }
-        }
-
         private static List<string> ClickAndAnswer(Form dialog, string strButton)
         {
             return Ui.AnswerDialogs(() => Ui.Get<Button>(dialog, strButton).PerformClick());
@@ -64,7 +47,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmMakeICChip>(form, "makeICChipsToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeICChip>(form, "makeICChipsToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtChipName").Text = "NE555";
                     Ui.Get<TextBox>(dialog, "txtNumberOfPins").Text = "8";
@@ -79,7 +62,7 @@ namespace PCBMaker.Tests
                 Assert.Equal(new Size(100, 100), ImageSize("IC/DIP", "NE555"));
 
                 string strName = null;
-                OpenAndDrive<frmMakeICChip>(form, "makeICChipsToolStripMenuItem_Click", dialog => strName = Ui.Get<TextBox>(dialog, "txtChipName").Text);
+                Ui.OpenAndDrive<frmMakeICChip>(form, "makeICChipsToolStripMenuItem_Click", dialog => strName = Ui.Get<TextBox>(dialog, "txtChipName").Text);
                 Assert.Equal("NE555", strName);
                 form.Close();
             });
@@ -92,7 +75,7 @@ namespace PCBMaker.Tests
             {
                 frmMain form = Ui.NewMainForm();
                 List<string> lstMessages = null;
-                OpenAndDrive<frmMakeICChip>(form, "makeICChipsToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeICChip>(form, "makeICChipsToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtChipName").Text = "Odd";
                     Ui.Get<TextBox>(dialog, "txtNumberOfPins").Text = "7";
@@ -111,7 +94,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmMakeTransistor>(form, "makeTransistorToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeTransistor>(form, "makeTransistorToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtTransistorName").Text = "2N2222";
                     Ui.Get<ComboBox>(dialog, "cboTransistorType").Text = "Medium Power";
@@ -134,7 +117,7 @@ namespace PCBMaker.Tests
             {
                 frmMain form = Ui.NewMainForm();
                 List<string> lstMessages = null;
-                OpenAndDrive<frmMakeTransistor>(form, "makeTransistorToolStripMenuItem_Click", dialog => lstMessages = ClickAndAnswer(dialog, "btnMakeTransistor"));
+                Ui.OpenAndDrive<frmMakeTransistor>(form, "makeTransistorToolStripMenuItem_Click", dialog => lstMessages = ClickAndAnswer(dialog, "btnMakeTransistor"));
 
                 Assert.Equal("Enter a Transistor Name first.", Assert.Single(lstMessages));
                 Assert.False(Directory.Exists(frmMain.mstrAppDataDir + "/Components/Component Objects/Transistor/Low Power"));
@@ -148,7 +131,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmMakeResistor>(form, "makeResistorToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeResistor>(form, "makeResistorToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtResistorName").Text = "Resistor 220R";
                     Ui.Get<TextBox>(dialog, "txtPinSpacing").Text = "4";
@@ -169,7 +152,7 @@ namespace PCBMaker.Tests
             {
                 frmMain form = Ui.NewMainForm();
                 List<string> lstMessages = null;
-                OpenAndDrive<frmMakeResistor>(form, "makeResistorToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeResistor>(form, "makeResistorToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtResistorName").Text = "Resistor 0";
                     Ui.Get<TextBox>(dialog, "txtPinSpacing").Text = "0";
@@ -188,7 +171,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmMakePotentiometer>(form, "makePotentiometerToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakePotentiometer>(form, "makePotentiometerToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtPotentiometerName").Text = "Pot 10K";
                     Ui.Get<TextBox>(dialog, "txtPinSpacing").Text = "2";
@@ -210,7 +193,7 @@ namespace PCBMaker.Tests
             {
                 frmMain form = Ui.NewMainForm();
                 List<string> lstMessages = null;
-                OpenAndDrive<frmMakePotentiometer>(form, "makePotentiometerToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakePotentiometer>(form, "makePotentiometerToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtPotentiometerName").Text = "Pot 0";
                     Ui.Get<TextBox>(dialog, "txtPinSpacing").Text = "0";
@@ -229,14 +212,14 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain form = Ui.NewMainForm();
-                OpenAndDrive<frmMakeMiscComponents>(form, "makeCapacitorToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeMiscComponents>(form, "makeCapacitorToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtComponentName").Text = "Capacitor 10uF";
                     Ui.Get<TextBox>(dialog, "txtNumberOfPins").Text = "2";
                     Ui.Get<TextBox>(dialog, "txtPinSpacing").Text = "2";
                     Ui.Get<Button>(dialog, "btnMakeComponent").PerformClick();
                 });
-                OpenAndDrive<frmMakeMiscComponents>(form, "makeMiscComponentsToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeMiscComponents>(form, "makeMiscComponentsToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtComponentName").Text = "Crystal";
                     Ui.Get<TextBox>(dialog, "txtNumberOfPins").Text = "3";
@@ -262,7 +245,7 @@ namespace PCBMaker.Tests
             {
                 frmMain form = Ui.NewMainForm();
                 List<string> lstMessages = null;
-                OpenAndDrive<frmMakeMiscComponents>(form, "makeMiscComponentsToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmMakeMiscComponents>(form, "makeMiscComponentsToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtComponentName").Text = "Four";
                     Ui.Get<TextBox>(dialog, "txtNumberOfPins").Text = "4";
@@ -298,7 +281,7 @@ namespace PCBMaker.Tests
                 PlaceComponent(form, "Resistor", "Resistor 10K");
 
                 string strShown = null;
-                OpenAndDrive<frmPartsList>(form, "partsListToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmPartsList>(form, "partsListToolStripMenuItem_Click", dialog =>
                 {
                     strShown = Ui.Get<TextBox>(dialog, "txtPartsList").Text;
                     Ui.Get<Button>(dialog, "btnSavePartsList").PerformClick();
@@ -318,7 +301,7 @@ namespace PCBMaker.Tests
                 frmMain form = Ui.NewMainForm();
                 Ui.Get<TextBox>(form, "txtPCBName").Text = "Empty";
                 List<string> lstMessages = null;
-                OpenAndDrive<frmPartsList>(form, "partsListToolStripMenuItem_Click", dialog => lstMessages = ClickAndAnswer(dialog, "btnSavePartsList"));
+                Ui.OpenAndDrive<frmPartsList>(form, "partsListToolStripMenuItem_Click", dialog => lstMessages = ClickAndAnswer(dialog, "btnSavePartsList"));
 
                 Assert.Equal("There are no components on this board.", Assert.Single(lstMessages));
                 Assert.False(File.Exists(frmMain.mstrAppDataDir + "/Parts Lists/Empty.txt"));
@@ -334,7 +317,7 @@ namespace PCBMaker.Tests
                 frmMain form = Ui.NewMainForm();
                 string strText = "He said \"hi\"\r\nC:\\PCB Maker\\\"Out\"";
                 string strCode = null;
-                OpenAndDrive<frmTextToHardCode>(form, "textToHardCodeToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmTextToHardCode>(form, "textToHardCodeToolStripMenuItem_Click", dialog =>
                 {
                     Ui.Get<TextBox>(dialog, "txtText").Text = strText;
                     Ui.Get<Button>(dialog, "btnMakeHardCode").PerformClick();
@@ -348,7 +331,7 @@ namespace PCBMaker.Tests
                 Assert.Equal(strText, results.CompiledAssembly.GetType("HardCode").GetMethod("Text").Invoke(null, null));
 
                 string strKept = null;
-                OpenAndDrive<frmTextToHardCode>(form, "textToHardCodeToolStripMenuItem_Click", dialog => strKept = Ui.Get<TextBox>(dialog, "txtText").Text);
+                Ui.OpenAndDrive<frmTextToHardCode>(form, "textToHardCodeToolStripMenuItem_Click", dialog => strKept = Ui.Get<TextBox>(dialog, "txtText").Text);
                 Assert.Equal(strText, strKept);
                 form.Close();
             });
@@ -362,7 +345,7 @@ namespace PCBMaker.Tests
                 frmMain form = Ui.NewMainForm();
                 List<string> lstMessages = null;
                 string strCode = null;
-                OpenAndDrive<frmTextToHardCode>(form, "textToHardCodeToolStripMenuItem_Click", dialog =>
+                Ui.OpenAndDrive<frmTextToHardCode>(form, "textToHardCodeToolStripMenuItem_Click", dialog =>
                 {
                     lstMessages = ClickAndAnswer(dialog, "btnMakeHardCode");
                     strCode = Ui.Get<TextBox>(dialog, "txtHardCode").Text;

@@ -144,5 +144,22 @@ namespace PCBMaker.Tests
             finally { timer.Stop(); timer.Dispose(); }
             return texts;
         }
+
+        /// <summary>Runs the menu handler; while its dialog of type T shows, drives it and closes it.</summary>
+        public static void OpenAndDrive<T>(frmMain form, string strMenuHandler, Action<T> actDrive) where T : Form
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Modal);
+                if (dialog == null) return;
+                timer.Stop();
+                try { actDrive(dialog); }
+                finally { dialog.Close(); }
+            };
+            timer.Start();
+            try { Click(form, strMenuHandler); }
+            finally { timer.Dispose(); }
+        }
     }
 }
