@@ -316,6 +316,11 @@ namespace PCBMaker
             }
         }
 
+        private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
         public static void MkDir(string strDir)
         {
             // Creates the folder (and its parents) where it does not exist yet.

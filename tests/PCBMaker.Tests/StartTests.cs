@@ -22,7 +22,9 @@ namespace PCBMaker.Tests
                 Assert.Contains("Resistor", Ui.Get<ComboBox>(form, "cboComponentType").Items.Cast<object>().Select(i => i.ToString()));
                 Assert.Equal(2, Ui.Get<ComboBox>(form, "cboDrillHoleDiameterInMM").SelectedIndex);
                 Assert.True(Ui.Get<PictureBox[]>(form, "picButtonTray")[0].Visible);
-                form.Close();
+
+                Ui.Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();
+                Assert.True(form.IsDisposed);
             });
         }
 
