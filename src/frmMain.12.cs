@@ -118,6 +118,10 @@ namespace PCBMaker
                     intYDiff);
             }
             RePathAndReDrawEverything(0, 0, 0);
+            if (pnlMakeComponent.Visible == false)
+            {
+                SavePCBBackupFile();
+            }
             // Draw mode 77 keeps its mode after a rotation; a null sender marks a call from code,
             // which also leaves the mode unchanged.
             if(mintDrawMode != 77)
@@ -611,7 +615,7 @@ namespace PCBMaker
 
         private void makeConnectorsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            frmMakeConnectors makeConnectors = new frmMakeConnectors();
+            frmMakeBigMOSFETS makeConnectors = new frmMakeBigMOSFETS();
             makeConnectors.StartPosition = FormStartPosition.CenterParent;
             makeConnectors.ShowDialog();
         }
@@ -855,7 +859,7 @@ namespace PCBMaker
                 // Unlike the mouse handler, this checks for a folder under the object path, not
                 // the image path.
                 string strImagesDir = strObjectDir + "\\" + strSelectedItem;
-                string strObjectFileSpec = strObjectDir + "\\" + strSelectedItem + ".txt";
+                string strObjectFileSpec = strObjectDir + "\\" + strSelectedItem + ".enc";
                 if (Directory.Exists(strImagesDir))
                 {
                     mintCurrentComponentLevel = mintCurrentComponentLevel + 1;
