@@ -397,8 +397,8 @@ namespace PCBMaker
             tmrToolTips.Enabled = true;
 
             // Enabled is set and then cleared again by Stop(), so the tick handler stays wired but
-            // the tooltip timer does not run until something restarts it; once running it ticks
-            // every 1.5 seconds.
+            // the tooltip timer does not run until the end of Load starts it (tool tips on); once
+            // running it ticks every 1.5 seconds.
             tmrToolTips.Stop();
             this.KeyDown += ShowOrHideControlAdjuster_KeyDown;
 
