@@ -4,5 +4,5 @@
 set -e
 cd "$(dirname "$0")"
 dotnet build tests/PCBMaker.Tests
-export MONO_IOMAP=all LD_PRELOAD="$PWD/src/bin/Debug/net48/libpcbmaker_native.so" LD_LIBRARY_PATH="$PWD/src/bin/Debug/net48"
+export MONO_IOMAP=all LD_PRELOAD="$PWD/src/bin/Debug/net48/libpcbmaker_native.so"
 xvfb-run -a -s "-screen 0 1920x1080x24" dotnet test --no-build tests/PCBMaker.Tests "$@"
