@@ -222,27 +222,10 @@ namespace PCBMaker
         private void btnPreviousObject_Click(object sender, EventArgs e)
         {
             // The previous safe-height Z move ("Z Ups"), selected to the end of its line.
-            string strGCode = txtGCode.Text;
-            string strZUp = "G01 Z" + mdblZSafeHeight.ToString() + " F";
             int intCurPos = txtGCode.SelectionStart;
-            int intLoc = -1;
-            int intLoc2;
             if (intCurPos > 0)
             {
-                intLoc = strGCode.LastIndexOf(strZUp, intCurPos - 1);
-            }
-            if (intLoc > -1)
-            {
-                txtGCode.SelectionStart = intLoc;
-                intLoc2 = strGCode.IndexOf("\r\n", intLoc);
-                if (intLoc2 > -1)
-                {
-                    txtGCode.SelectionLength = intLoc2 - intLoc;
-                }
-                else
-                {
-                    txtGCode.SelectionLength = 1;
-                }
+                SelectGCodeLineAt(txtGCode.Text.LastIndexOf(GetZUpText(), intCurPos - 1));
             }
             txtGCode.ScrollToCaret();
             txtGCode.HideSelection = false;
@@ -250,34 +233,35 @@ namespace PCBMaker
 
         private void btnNextObject_Click(object sender, EventArgs e)
         {
-            string strGCode = txtGCode.Text;
-            string strZUp = "G01 Z" + mdblZSafeHeight.ToString() + " F";
             int intCurPos = txtGCode.SelectionStart;
-            int intLoc = -1;
-            int intLoc2;
-            int intLineNum;
-            if (intCurPos < strGCode.Length)
+            if (intCurPos < txtGCode.Text.Length && SelectGCodeLineAt(txtGCode.Text.IndexOf(GetZUpText(), intCurPos + 1)))
             {
-                intLoc = strGCode.IndexOf(strZUp, intCurPos + 1);
-            }
-            if (intLoc > -1)
-            {
-                txtGCode.SelectionStart = intLoc;
-                intLoc2 = strGCode.IndexOf("\r\n", intLoc);
-                if (intLoc2 > -1)
-                {
-                    txtGCode.SelectionLength = intLoc2 - intLoc;
-                }
-                else
-                {
-                    txtGCode.SelectionLength = 1;
-                }
-                intLineNum = txtGCode.GetLineFromCharIndex(txtGCode.SelectionStart);
+                int intLineNum = txtGCode.GetLineFromCharIndex(txtGCode.SelectionStart);
                 SendMessage(txtGCode.Handle, 277u, 6, 0);
                 SendMessage(txtGCode.Handle, EM_LINESCROLL, 0, intLineNum);
             }
             txtGCode.ScrollToCaret();
             txtGCode.HideSelection = false;
+        }
+
+        private string GetZUpText()
+        {
+            return "G01 Z" + mdblZSafeHeight.ToString() + " F";
+        }
+
+        /// <summary>
+        /// Selects the G-code from intLoc to the end of its line; false when intLoc is -1 (not found).
+        /// </summary>
+        private bool SelectGCodeLineAt(int intLoc)
+        {
+            if (intLoc == -1)
+            {
+                return false;
+            }
+            txtGCode.SelectionStart = intLoc;
+            int intLoc2 = txtGCode.Text.IndexOf("\r\n", intLoc);
+            txtGCode.SelectionLength = intLoc2 > -1 ? intLoc2 - intLoc : 1;
+            return true;
         }
 
         private void btnGCode3DViewer_Click(object sender, EventArgs e)
