@@ -110,19 +110,25 @@ namespace PCBMaker.Tests
             });
         }
 
+        // Components panel: Resistor, then "Resistor 10K", placed with a click on the hole of column 20, row 30.
+        private static void PlaceResistorAtHole20_30(frmMain f)
+        {
+            Click(f, "btnComponents_Click");
+            ListBox[] lstLevel = Get<ListBox[]>(f, "lstComponentLevel");
+            lstLevel[0].SelectedItem = "Resistor";
+            Mouse(f, "lstComponentLevel_MouseDown", Point.Empty);
+            lstLevel[1].SelectedItem = "Resistor 10K";
+            Mouse(f, "lstComponentLevel_MouseDown", Point.Empty);
+            Mouse(f, "picPCB_MouseDown", Centre(f, 20, 30));
+        }
+
         [Fact]
         public void AComponentFromThePanelIsPlacedAsOneGroupOnTheClickedHoleAndTurns()
         {
             Ui.Run(() =>
             {
                 frmMain f = Ui.NewMainForm();
-                Click(f, "btnComponents_Click");
-                ListBox[] lstLevel = Get<ListBox[]>(f, "lstComponentLevel");
-                lstLevel[0].SelectedItem = "Resistor";
-                Mouse(f, "lstComponentLevel_MouseDown", Point.Empty);
-                lstLevel[1].SelectedItem = "Resistor 10K";
-                Mouse(f, "lstComponentLevel_MouseDown", Point.Empty);
-                Mouse(f, "picPCB_MouseDown", Centre(f, 20, 30));
+                PlaceResistorAtHole20_30(f);
 
                 Assert.Equal(new[] { 5, 1, 1 }, Get<int[]>(f, "mintObjectType").Take(3));
                 Assert.Equal(3, Get<int[]>(f, "mintObjectGroup").Take(3).Count(g => g == 0));
@@ -194,13 +200,7 @@ namespace PCBMaker.Tests
             Ui.Run(() =>
             {
                 frmMain f = Ui.NewMainForm();
-                Click(f, "btnComponents_Click");
-                ListBox[] lstLevel = Get<ListBox[]>(f, "lstComponentLevel");
-                lstLevel[0].SelectedItem = "Resistor";
-                Mouse(f, "lstComponentLevel_MouseDown", Point.Empty);
-                lstLevel[1].SelectedItem = "Resistor 10K";
-                Mouse(f, "lstComponentLevel_MouseDown", Point.Empty);
-                Mouse(f, "picPCB_MouseDown", Centre(f, 20, 30));
+                PlaceResistorAtHole20_30(f);
                 Click(f, "btnAddDrillHolesMode_Click");
                 Mouse(f, "picPCB_MouseDown", Centre(f, 5, 5));
                 Click(f, "btnSelectMode_Click");
