@@ -196,6 +196,7 @@ namespace PCBMaker
             mintConnectedLineCollectionCount = 0;
             mintConnectedLineCollectionFlippedWithNoDuplicatesCount = 0;
             RePathAndReDrawEverything(0, 0, 0);
+            lblObjectCount.Text = mintActiveObjectCount.ToString();
             if (intMode == 0)
             {
                 SavePCBBackupFile();

@@ -206,6 +206,10 @@ namespace PCBMaker
 
         private void lstGCodeFiles_DoubleClick(object sender, EventArgs e)
         {
+            if (lstGCodeFiles.SelectedIndex == -1)
+            {
+                return;
+            }
             mstrLastGCodeFileOpened = lstGCodeFiles.Items[lstGCodeFiles.SelectedIndex].ToString();
             mstrGCodeFileSpec = mstrGCodeFilesDirInPCBMaker + "\\" + mstrLastGCodeFileOpened;
             txtGCode.Text = File.ReadAllText(mstrGCodeFileSpec);
@@ -266,6 +270,10 @@ namespace PCBMaker
 
         private void btnGCode3DViewer_Click(object sender, EventArgs e)
         {
+            if (lstGCodeFiles.SelectedIndex == -1)
+            {
+                return;
+            }
             // The selected G-code file goes to the shell, which opens .ngc files in CAMotics.
             mstrGCodeFileSpec = mstrGCodeFilesDirInPCBMaker + "\\" + lstGCodeFiles.Items[lstGCodeFiles.SelectedIndex].ToString();
             Process.Start(mstrGCodeFileSpec);

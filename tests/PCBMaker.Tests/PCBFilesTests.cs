@@ -83,6 +83,7 @@ namespace PCBMaker.Tests
                 Open(form, "Test Board");
 
                 Assert.Equal(8, Ui.Get<int>(form, "mintActiveObjectCount"));
+                Assert.Equal("8", Ui.Get<Label>(form, "lblObjectCount").Text);
                 Assert.Equal(new[] { 0, 1, 2, 3, 7, 5, 1, 8 }, Ui.Get<int[]>(form, "mintObjectType").Take(8));
                 Assert.Equal(new Rectangle(150, 50, 25, 25), Ui.Get<Rectangle[]>(form, "mRectObject2")[intLine]);
                 Assert.Equal(6, Ui.Get<int[]>(form, "mintEndLineMatrixHoleIndex")[intLine]);

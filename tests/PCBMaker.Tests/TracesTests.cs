@@ -156,6 +156,21 @@ namespace PCBMaker.Tests
         }
 
         [Fact]
+        public void GCodePanel_DoubleClickAnd3DViewerWithNoFileSelectedDoNothing()
+        {
+            Ui.Run(() =>
+            {
+                frmMain f = Ui.NewMainForm();
+                Click(f, "btnGCodeFiles_Click");
+                Assert.Equal(-1, ((ListBox)Get(f, "lstGCodeFiles")).SelectedIndex);
+                Click(f, "lstGCodeFiles_DoubleClick");
+                Click(f, "btnGCode3DViewer_Click");
+                Assert.False(((TextBox)Get(f, "txtGCode")).Visible);
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void GCodeSettings_SaveAndLoadBackEveryField()
         {
             Ui.Run(() =>
