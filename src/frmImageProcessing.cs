@@ -391,11 +391,13 @@ namespace PCBMaker
         }
 
         /// <summary>
-        /// Saves a clone of the current working bitmap to mstrProcessedFileSpec, which starts
-        /// empty. Saving to an empty path throws.
+        /// Saves a clone of the current working bitmap as a PNG in mstrProcessedDir (created when
+        /// missing), named as Copy To Library names it: txtName, or Image<index> when it is empty.
         /// </summary>
         private void btnSaveNewColorPic_Click(object sender, EventArgs e)
         {
+            Directory.CreateDirectory(mstrProcessedDir);
+            mstrProcessedFileSpec = mstrProcessedDir + "\\" + (txtName.Text.Trim() == "" ? "Image" + mintmbmpDrawIndex.ToString() : txtName.Text.Trim()) + ".png";
             Bitmap bmp = (Bitmap)mbmpDraw[mintmbmpDrawIndex].Clone();
             bmp.Save(mstrProcessedFileSpec);
             bmp.Dispose();

@@ -77,11 +77,11 @@ public partial class frmMain : System.Windows.Forms.Form
             {
                 if (mintObjectType[i] == 1)
                 {
-                    // The X span is mirrored across the transfer width, because the printed image
-                    // is reversed for ironing. Example: width 800, X 100, Width 25 gives x1 = 675
-                    // and x2 = 700.
-                    int x1 = picIronOnTransfer.Width - (mRectObject[i].X + mRectObject[i].Width);
-                    int x2 = picIronOnTransfer.Width - (mRectObject[i].X);
+                    // The X span is mirrored across the transfer width exactly when the pads below
+                    // are (Control held). Example: width 800, X 100, Width 25 gives x1 = 675 and
+                    // x2 = 700 mirrored, 100 and 125 otherwise.
+                    int x1 = mintControlKeyDown == 1 ? picIronOnTransfer.Width - (mRectObject[i].X + mRectObject[i].Width) : mRectObject[i].X;
+                    int x2 = mintControlKeyDown == 1 ? picIronOnTransfer.Width - (mRectObject[i].X) : mRectObject[i].X + mRectObject[i].Width;
                     mdblDrawingBoundsX1 = (double)Math.Min((double)mdblDrawingBoundsX1, (double)(x1));
                     mdblDrawingBoundsY1 = (double)Math.Min((double)mdblDrawingBoundsY1, (double)(mRectObject[i].Y));
                     mdblDrawingBoundsX2 = (double)Math.Max(mdblDrawingBoundsX2, x2);
@@ -106,12 +106,11 @@ public partial class frmMain : System.Windows.Forms.Form
                     intDrillHoleWidth = (mRectObject[i].X + 3);
                     intDrillHoleHeight = (mRectObject[i].Y + 3);
                     intOuterHoleWidth = intOuterHoleHeight = mRectObject[i].Width - 6;
-                    // With Control held, the left edge is mirrored as width - (X + 3). Example:
-                    // 800 - 103 = 697. This mirrors the left edge, not the right one, so the
-                    // circle lands one diameter further right than a true mirror of the pad.
+                    // With Control held, the circle is mirrored across the transfer width as
+                    // width - (X + 3) - diameter. Example: 800 - 103 - 19 = 678.
                     if (mintControlKeyDown == 1)
                     {
-                        int intDrillHoleWidthFlipped2 = picIronOnTransfer.Width - intDrillHoleWidth;
+                        int intDrillHoleWidthFlipped2 = picIronOnTransfer.Width - intDrillHoleWidth - intOuterHoleWidth;
                         System.Drawing.Rectangle rDrillHole = new System.Drawing.Rectangle(intDrillHoleWidthFlipped2, intDrillHoleHeight, intOuterHoleWidth, intOuterHoleHeight);
                         g.FillEllipse(sbrushBlack, rDrillHole);
                     }

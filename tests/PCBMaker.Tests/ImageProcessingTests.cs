@@ -221,6 +221,14 @@ namespace PCBMaker.Tests
                 Assert.Equal(new Size(96, 64), Step(w).Size);
                 Assert.Equal("3", Ui.Get<Label>(w, "lblIndex").Text);
                 Assert.Equal(new Size(96, 64), Ui.Get<PictureBox>(w, "picDraw").Size);
+
+                // Save New writes the current step into the Processed folder under the name typed.
+                Txt(w, "txtName").Text = "Test Wide";
+                Ui.Click(w, "btnSaveNewColorPic_Click");
+                using (Bitmap bmpSaved = new Bitmap(Path.Combine(frmMain.mstrAppDataDir, "GUI", "ImageProcessor", "Processed", "Test Wide.png")))
+                {
+                    Assert.Equal(new Size(96, 64), bmpSaved.Size);
+                }
                 w.Close();
                 f.Close();
             });

@@ -127,6 +127,42 @@ namespace PCBMaker.Tests
         }
 
         [Fact]
+        public void SolderMask_PrintsItsPads_MirroredTogetherWithTheMaskWhileControlIsHeld()
+        {
+            Ui.Run(() =>
+            {
+                frmMain f = Ui.NewMainForm();
+                TracesTests.DrawBoard(f);
+                PrintDocument doc = (PrintDocument)Get(f, "PrintDocument1");
+                var recorder = new PreviewPrintController();
+                doc.PrintController = recorder;
+                ((TextBox)Get(f, "txtPrinterXScale")).Text = "1";
+                ((TextBox)Get(f, "txtPrinterYScale")).Text = "1";
+                Func<Bitmap> PrintMask = () =>
+                {
+                    Click(f, "btnGenerateSolderMask_Click");
+                    Ui.AnswerDialogs(() => Click(f, "btnPrintTonerTransfer_Click"));
+                    Click(f, "btnGenerateSolderMask_Click");
+                    return (Bitmap)recorder.GetPreviewPageInfo().Single().Image;
+                };
+
+                // Two pads: one at the top left of the printed strip, one at its bottom right.
+                Bitmap bmpPage = PrintMask();
+                Rectangle rInk = InkBounds(bmpPage);
+                Point pTopLeft = new Point(rInk.X + 9, rInk.Y + 9), pTopRight = new Point(rInk.Right - 10, rInk.Y + 9);
+                Assert.Equal(Color.Black.ToArgb(), Argb(bmpPage, pTopLeft));
+                Assert.Equal(Color.White.ToArgb(), Argb(bmpPage, pTopRight));
+
+                Ui.Call(f, "frmMain_KeyDown", f, new KeyEventArgs(Keys.ControlKey));
+                Bitmap bmpMirrored = PrintMask();
+                Assert.Equal(rInk, InkBounds(bmpMirrored));
+                Assert.Equal(Color.White.ToArgb(), Argb(bmpMirrored, pTopLeft));
+                Assert.Equal(Color.Black.ToArgb(), Argb(bmpMirrored, pTopRight));
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void PrintSettings_SavedScalesComeBackAfterARestart()
         {
             Ui.Run(() =>
