@@ -593,6 +593,7 @@ namespace PCBMaker
 						Application.DoEvents();
 					}
 				}
+				LoadComponentTypes();
 			}
 		}
 		#endregion

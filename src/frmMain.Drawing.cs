@@ -393,6 +393,8 @@ namespace PCBMaker
             mBitmapObject[intImage] = null;
             mintObjectComponentRotation[intImage] = intRotation;
             mRectObject[intImage] = new Rectangle(Convert.ToInt32(strItemArray[4]), Convert.ToInt32(strItemArray[5]), Convert.ToInt32(strItemArray[6]), Convert.ToInt32(strItemArray[7]));
+            // The stored size is the unturned image's; a quarter turn swaps it, as in the editor and Rotate.
+            if (intRotation % 2 == 1) mRectObject[intImage].Size = new Size(mRectObject[intImage].Height, mRectObject[intImage].Width);
 
             int i = 8;
             int intPinDescCount = Convert.ToInt32(strItemArray[i]); i++;

@@ -1,5 +1,6 @@
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
@@ -86,6 +87,12 @@ namespace PCBMaker.Tests
                 Bitmap bmp = (Bitmap)Ui.Get<PictureBox>(form, "picPCB").Image;
                 Assert.Equal(Color.Blue.ToArgb(), bmp.GetPixel(18, 38).ToArgb());
                 Assert.NotEqual(Color.Blue.ToArgb(), bmp.GetPixel(30, 8).ToArgb());
+
+                // Placed from the components panel, its image box is turned with the image: 20 across, 40 down.
+                DrawingTests.PlaceResistorAtHole20_30(form, "Test Part");
+                int intImage = Ui.Get<int>(form, "mintActiveObjectCount") - 4;
+                Assert.Equal("Test Part", Ui.Get<string[]>(form, "mstrObjectComponentName")[intImage]);
+                Assert.Equal(new Size(20, 40), Ui.Get<Rectangle[]>(form, "mRectObject")[intImage].Size);
             });
         }
 
@@ -147,6 +154,10 @@ namespace PCBMaker.Tests
                 Ui.AnswerDialogs(() => Ui.Click(form, "encryptAllComponentsToolStripMenuItem_Click"));
                 string strPlain = File.ReadAllText(Path.Combine(frmMain.mstrAppDataDir, "Components", "Component Objects", "Resistor", "Resistor 10K.txt"));
                 Assert.Equal(strPlain, frmMain.DeRen3ASP(File.ReadAllText(strEncoded)));
+                // The type list is filled again: Make -> Add lists the first type's images.
+                Ui.Click(form, "btnMakeComponent_Click");
+                Ui.Click(form, "btnMakeComponentAddMode_Click");
+                Assert.Contains("Capacitor 100nF.png", Ui.Get<ListBox>(form, "lstComponentImageFiles").Items.Cast<string>());
                 form.Close();
             });
         }

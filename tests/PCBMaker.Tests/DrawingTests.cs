@@ -110,14 +110,14 @@ namespace PCBMaker.Tests
             });
         }
 
-        // Components panel: Resistor, then "Resistor 10K", placed with a click on the hole of column 20, row 30.
-        private static void PlaceResistorAtHole20_30(frmMain f)
+        // Components panel: Resistor, then "Resistor 10K" (or the part named), placed with a click on the hole of column 20, row 30.
+        internal static void PlaceResistorAtHole20_30(frmMain f, string strName = "Resistor 10K")
         {
             Click(f, "btnComponents_Click");
             ListBox[] lstLevel = Get<ListBox[]>(f, "lstComponentLevel");
             lstLevel[0].SelectedItem = "Resistor";
             Mouse(f, "lstComponentLevel_MouseDown", Point.Empty);
-            lstLevel[1].SelectedItem = "Resistor 10K";
+            lstLevel[1].SelectedItem = strName;
             Mouse(f, "lstComponentLevel_MouseDown", Point.Empty);
             Mouse(f, "picPCB_MouseDown", Centre(f, 20, 30));
         }
