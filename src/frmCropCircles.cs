@@ -55,6 +55,7 @@ namespace PCBMaker
         {
             // This saves whatever is showing: the cropped picture after Crop, or the picture with
             // its red outline if Crop wasn't pressed.
+            if (picDraw.Image == null || mstrNewCroppedFileSpec == "") return;
             mbmp = (Bitmap)picDraw.Image;
 
             Bitmap SavedBmp = (Bitmap)mbmp.Clone();
@@ -77,6 +78,7 @@ namespace PCBMaker
 
         private void lstComponentImageFiles_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            if (lstComponentImageFiles.SelectedIndex < 0) return;
             String strFileName = lstComponentImageFiles.Items[lstComponentImageFiles.SelectedIndex].ToString();
 
             mstrOriginalFileSpec = mstrCroppedCirclesOriginalDir + "\\" + strFileName;
@@ -85,7 +87,18 @@ namespace PCBMaker
 
             // The image is loaded twice so the drawing copy and the untouched original are
             // separate bitmaps. Image.FromFile keeps the file open while the bitmap lives.
-            mbmpOriginal = (Bitmap)Image.FromFile(mstrOriginalFileSpec);
+            try
+            {
+                mbmpOriginal = (Bitmap)Image.FromFile(mstrOriginalFileSpec);
+            }
+            catch (OutOfMemoryException)
+            {
+                mbmpOriginal = null;
+                mbmp = null;
+                picDraw.Image = null;
+                MessageBox.Show("This file is not an image that can be opened.");
+                return;
+            }
             mbmp = (Bitmap)Image.FromFile(mstrOriginalFileSpec);
 
             picDraw.Image = mbmp;
@@ -112,6 +125,8 @@ namespace PCBMaker
             // Dragging before any file is opened does nothing.
             if (mbmp == null) return; // We haven't loaded an image.
 
+            mRect.X = mintBegX;
+            mRect.Y = mintBegY;
             mRect.Width = (e.X - mintBegX);
             mRect.Height = (e.Y - mintBegY);
 
@@ -232,6 +247,7 @@ namespace PCBMaker
             // mbmpOriginal - Original Component Image
             // mbmp         - Component image with the Red Circle on it.
 
+            if (mbmpOriginal == null) return;
             mbmp = (Bitmap)mbmpOriginal.Clone();
 
             // While Perfect Circle is on, every redraw resets Height to Width, so the Y size
@@ -287,6 +303,7 @@ namespace PCBMaker
 
         private void btnCrop_Click(object sender, EventArgs e)
         {
+            if (mbmpOriginal == null) return;
             // Solid PapayaWhip Brush
             SolidBrush transparentBrush = new SolidBrush(Color.PapayaWhip);
             // We start from the original, not mbmp, so the red outline never ends up in the
