@@ -54,9 +54,6 @@ namespace PCBMaker
             Rectangle DestRectangle = new Rectangle(0, 0, mbmpCurrentOriginal.Width, mbmpCurrentOriginal.Height);
             g.DrawImage(mbmpCurrentOriginal, DestRectangle);
 
-            // The scan loops use this copy, taken before mRect is clamped below. The clamped mRect
-            // is used only for the exclusion test.
-            Rectangle DiffRectAreaM = new Rectangle(mRect.X, mRect.Y , mRect.Width, mRect.Height);
             if (mRect.X + mRect.Width > mbmpDraw[mintmbmpDrawIndex].Width)
             {
                 mRect.Width = mbmpDraw[mintmbmpDrawIndex].Width - mRect.X;
@@ -66,6 +63,10 @@ namespace PCBMaker
             {
                 mRect.Height = mbmpDraw[mintmbmpDrawIndex].Height - mRect.Y;
             }
+
+            // The scan loops use this copy, taken after mRect is clamped above. The clamped mRect
+            // is also used for the exclusion test.
+            Rectangle DiffRectAreaM = new Rectangle(mRect.X, mRect.Y , mRect.Width, mRect.Height);
 
             for (int y = DiffRectAreaM.Y; y < DiffRectAreaM.Y + DiffRectAreaM.Height; y++)
             {
@@ -627,9 +628,8 @@ namespace PCBMaker
             mpicRectArea[intFlagTypeColorOrNoFill].Top = intListTop + (this.btnKeep.Height + vSpace) * intFlagTypeColorOrNoFill;
             mpicRectArea[intFlagTypeColorOrNoFill].Width = intListWidth;
             mpicRectArea[intFlagTypeColorOrNoFill].Height = intListHeight;
-            // The crop rectangle here is read at the thumbnail slot, not at intLocalIndex as in
-            // the type 4 handler.
-            mpicRectArea[intFlagTypeColorOrNoFill].Image = mbmpCurrentOriginal.Clone(mRectArea[intFlagTypeColorOrNoFill], System.Drawing.Imaging.PixelFormat.Format32bppArgb);
+            // The crop rectangle here is read at intLocalIndex, as in the type 4 handler.
+            mpicRectArea[intFlagTypeColorOrNoFill].Image = mbmpCurrentOriginal.Clone(mRectArea[intLocalIndex], System.Drawing.Imaging.PixelFormat.Format32bppArgb);
             mpicRectArea[intFlagTypeColorOrNoFill].Visible = true;
             mpicRectArea[intFlagTypeColorOrNoFill].BringToFront();
 
