@@ -130,7 +130,7 @@ namespace PCBMaker
 
 					var boolProcessPixel = 0;
 
-					if (radioExcludeSelection.Checked == true && rColorChangeRectangle.Contains(intBB, intAA) == true)
+					if (radioExcludeSelection.Checked == true && intBlackerImgColor == Color.FromArgb(255, 0, 0, 0))
 					{
 						boolProcessPixel = 1; // skip this pixel
 					}
@@ -141,8 +141,9 @@ namespace PCBMaker
 					if (boolProcessPixel == 0)
 					{
 						// With All Pixels checked, every pixel is adjusted whatever the mask says.
+						// With Exclude Selection checked, pixels outside the shape are adjusted.
 						// Otherwise only pixels inside the shape are adjusted.
-						if (intBlackerImgColor == Color.FromArgb(255, 0, 0, 0) || radioAllPixels.Checked == true)
+						if (intBlackerImgColor == Color.FromArgb(255, 0, 0, 0) || radioAllPixels.Checked == true || radioExcludeSelection.Checked == true)
 						{
 							var intCurrentColor = mbmpDraw[mintmbmpDrawIndex].GetPixel(intBB, intAA);
 							// The offsets come from text boxes. Convert.ToInt32 throws on text
@@ -879,7 +880,7 @@ namespace PCBMaker
 					Color intBlackerImgColor = BMPBlacker.GetPixel(intBB, intAA);
 
 					// see if it is included 
-					if (radioExcludeSelection.Checked == true && rApplyColorAdjust.Contains(intBB, intAA) == true)
+					if (radioExcludeSelection.Checked == true && intBlackerImgColor == Color.FromArgb(255, 0, 0, 0))
 					{
 						boolProcessPixel = 1; // skip this pixel
 					}
@@ -890,9 +891,10 @@ namespace PCBMaker
 					if (boolProcessPixel == 0)
 					{
 						// As in the colour adjustment, only pixels that are opaque black in the
-						// mask are tested. Unlike it, All Pixels is handled here by making the
+						// mask are tested, except with Exclude Selection, where pixels outside the
+						// shape are tested. Unlike it, All Pixels is handled here by making the
 						// mask shape the whole image.
-						if (intBlackerImgColor == Color.FromArgb(255, 0, 0, 0))
+						if (intBlackerImgColor == Color.FromArgb(255, 0, 0, 0) || radioExcludeSelection.Checked == true)
 						{
 							Color intCurrentColor = mbmpDraw[mintmbmpDrawIndex].GetPixel(intBB, intAA);
 
