@@ -430,11 +430,16 @@ namespace PCBMaker
         /// </summary>
         private void lstComponentImageFiles_MouseDoubleClick(object sender, MouseEventArgs e)
         {
-            // This reads SelectedIndex directly. A double-click with no item selected, or no
-            // component type chosen, passes -1 as an index and throws.
+            // A double-click with no item selected, or with no component type chosen while the
+            // component-type folder is in use, does nothing.
+            if (lstComponentImageFiles.SelectedIndex == -1 || (btnSetDirectory.SelectedIndex == -1 && mintSetDirectoryEnabled == 0))
+            {
+                return;
+            }
+
             string strFileName = lstComponentImageFiles.Items[lstComponentImageFiles.SelectedIndex].ToString();
             txtName.Text = Path.GetFileNameWithoutExtension(strFileName);
-            string strComponentType = btnSetDirectory.Items[btnSetDirectory.SelectedIndex].ToString().Replace("/", @"\");
+            string strComponentType = btnSetDirectory.SelectedIndex == -1 ? "" : btnSetDirectory.Items[btnSetDirectory.SelectedIndex].ToString().Replace("/", @"\");
 
             string strPath = "";
             // mintSetDirectoryEnabled picks the source folder: 0 means the component-type folder,
@@ -557,6 +562,11 @@ namespace PCBMaker
                     ++mintMorphPointsIndex;
                     txtMorphPointDescText.Text = mstrMorphPointDescText[mintMorphPointsIndex];
                 }
+            }
+
+            if (mbmpCurrentOriginal == null)
+            {
+                return;
             }
 
             if (mintKeyMode == 1)
@@ -695,6 +705,11 @@ namespace PCBMaker
         private void picDraw_MouseUp(object sender, MouseEventArgs e)
         {
             mintDrawMode = 0;
+
+            if (mbmpCurrentOriginal == null)
+            {
+                return;
+            }
 
             if (mRect.X + mRect.Width > mbmpDraw[mintmbmpDrawIndex].Width)
             {
