@@ -6,6 +6,7 @@ using System.Drawing.Printing;
 using System.Drawing.Drawing2D;
 using System.IO;
 using System.Management;
+using System.Globalization;
 
 namespace PCBMaker
 {
@@ -22,6 +23,9 @@ namespace PCBMaker
             }
 
             string strFileName = "";
+
+            CultureInfo ciPreviousCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
 
             int intFirstTime;
             intFirstTime = 1;
@@ -973,11 +977,12 @@ namespace PCBMaker
                                 + " F" + mdblG00FeedRate + "\r\n";
                             strGCode = strGCode + "G01 Z1" + " F" + mdblZDownFeedRateTo1mm + "\r\n";
                             // The perimeter plunge goes to the trace depth. The moves inside the
-                            // loop carry dblZDownForEMTracesIsolation, and the stepped depth is
-                            // written only between passes.
+                            // loop carry the current pass depth, and the stepped depth is
+                            // written between passes.
                             strGCode = strGCode + "G01 Z" + mdblZDownHeightForTraces.ToString() + " F" + mdblZDrilDownPenetrateFeedRate + "\r\n";
 
                             int nPoints = 0; nPoints = pathPerimiterCuts[intFileLocPerimeterCutsForMilling].PointCount;
+                            double dblDepth = mdblZDownHeightForTraces;
                             for (int intPointLocPerimeterCutsForMilling = 0; intPointLocPerimeterCutsForMilling < mintNumberOfPassesPerimeterMilling; intPointLocPerimeterCutsForMilling++)
                             {
                                 for (int intPointLocPerimeterCutsForMilling2 = 1; intPointLocPerimeterCutsForMilling2 < nPoints; intPointLocPerimeterCutsForMilling2++)
@@ -987,9 +992,9 @@ namespace PCBMaker
                                     dblYLocStart = Math.Round(dblYLocStart * mdblYScale, 3);
 
                                     strGCode = strGCode + "G01 X" + dblXLocStart.ToString() + " Y" + dblYLocStart.ToString() + " Z"
-                                        + dblZDownForEMTracesIsolation.ToString() + " F" + mdblVBitFeedRate + "\r\n";
+                                        + dblDepth.ToString() + " F" + mdblVBitFeedRate + "\r\n";
                                 }
-                                double dblDepth = mdblZInitialDownHeightForPerimeterCuts + ((-1) * mdblZDepthPerPassPerimeterMilling * (intPointLocPerimeterCutsForMilling + 1));
+                                dblDepth = mdblZInitialDownHeightForPerimeterCuts + ((-1) * mdblZDepthPerPassPerimeterMilling * (intPointLocPerimeterCutsForMilling + 1));
                                 strGCode = strGCode + "G01 Z" + dblDepth.ToString() + " F" + mdblZDrilDownPenetrateFeedRate + "\r\n";
                             }
                         }  
@@ -1184,6 +1189,8 @@ namespace PCBMaker
 
                 }
             }
+
+            System.Threading.Thread.CurrentThread.CurrentCulture = ciPreviousCulture;
 
             HideAllPanels();
             pnlGCode.Visible = true;

@@ -250,7 +250,7 @@ namespace PCBMaker
 
         private string GetZUpText()
         {
-            return "G01 Z" + mdblZSafeHeight.ToString() + " F";
+            return "G01 Z" + mdblZSafeHeight.ToString(System.Globalization.CultureInfo.InvariantCulture) + " F";
         }
 
         /// <summary>
