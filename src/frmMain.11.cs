@@ -364,11 +364,11 @@ namespace PCBMaker
 			intPinTypeRefIndex++;
 
 			mstrComponentPinTypeRef[intPinTypeRefIndex] = "48v Input";
-			mstrComponentPinTypeRefPinMatch[intPinTypeRefIndex] = "24v Output";
+			mstrComponentPinTypeRefPinMatch[intPinTypeRefIndex] = "48v Output";
 			intPinTypeRefIndex++;
 
 			mstrComponentPinTypeRef[intPinTypeRefIndex] = "36v Input";
-			mstrComponentPinTypeRefPinMatch[intPinTypeRefIndex] = "24v Output";
+			mstrComponentPinTypeRefPinMatch[intPinTypeRefIndex] = "36v Output";
 			intPinTypeRefIndex++;
 
 			mstrComponentPinTypeRef[intPinTypeRefIndex] = "24v Input";
@@ -930,10 +930,10 @@ namespace PCBMaker
 				
 				if(intRotation90DegreesTimes == 2)
 				{			
-					// The half turn mirrors each tab within the box size, which keeps it in the
-					// box only when x1 and y1 are 0.
-					mRectObject[intObjectIndex].X = width - mRectObject[intObjectIndex].X;
-					mRectObject[intObjectIndex].Y = height - mRectObject[intObjectIndex].Y;
+					// The half turn mirrors each tab within the box spanning x1..x2 and y1..y2,
+					// which keeps it in the box.
+					mRectObject[intObjectIndex].X = x1 + x2 - mRectObject[intObjectIndex].X;
+					mRectObject[intObjectIndex].Y = y1 + y2 - mRectObject[intObjectIndex].Y;
 				}			
 				
 				if(intRotation90DegreesTimes == 3)
