@@ -35,9 +35,9 @@ namespace PCBMaker
                         //If the object is not an image go into the group and find an image and select it
                         int intGroup = mintObjectGroup[tintObjectIndex];
                         SelectedAllObjectsInThisGroup(intGroup, tintObjectIndex);
-                        // This flag starts at 1 and is never cleared, so the check after the loop
-                        // does not return when no type 5 object is found.
-                        int blnObjectTypeFound = 1;
+                        // This flag starts at 0 and is set only when a type 5 object is found, so
+                        // the check after the loop returns when none is found.
+                        int blnObjectTypeFound = 0;
                         for (int IntSelectedObjectCounter = 0; IntSelectedObjectCounter < mintSelectedObjectCount; IntSelectedObjectCounter++)
                         {
                             int tintSelectedObject = mintSelectedObject[IntSelectedObjectCounter];
@@ -170,7 +170,7 @@ namespace PCBMaker
                     {
                         return;
                     }
-                    strFromPinNumber = strFromPinNumber.Trim();
+                    strFromPinNumber = strFromPinNumber.Trim().Split(' ')[0];
                     string strFromPinType = strFromPinNumber.Substring(0, 1);
                     string strToPintType = strPinType.Substring(0, 1);
                     // Only analog ("A") and digital ("D") pin types can be filled as a numbered
@@ -179,9 +179,12 @@ namespace PCBMaker
                     {
                         // The text after the type letter is parsed as an int, so a range such as
                         // "D2" to "D7" fills the rows after the current one with D3 through D7;
-                        // Convert.ToInt32 throws if either suffix is not a plain number.
-                        int intFromPinNumber = Convert.ToInt32(strFromPinNumber.Substring(1,strFromPinNumber.Length - 1));
-                        int intToPinNumber = Convert.ToInt32(strPinType.Substring(1, strPinType.Length - 1));
+                        // a suffix that is not a plain number forms no range.
+                        int intFromPinNumber, intToPinNumber;
+                        if (!int.TryParse(strFromPinNumber.Substring(1), out intFromPinNumber) || !int.TryParse(strPinType.Substring(1), out intToPinNumber))
+                        {
+                            return;
+                        }
                         int intPinDescIndex1 = mintComponentPinDescIndex;
                         // The loop starts one past the from pin and includes the to pin, so the
                         // current row keeps its own label and each later row gets the next number;
@@ -271,11 +274,11 @@ namespace PCBMaker
             int intNumberOfPins = (int)picPinDesc.Height / lHeight;
             // The clicked row plus the rows on earlier pages gives the pin index: with 20 rows per
             // page on page 2, a click on row 4 selects pin 44.
-            mintComponentPinDescIndex = (e.Y / lHeight) + (intNumberOfPins * mintPageIndex);
+            int intPinDescIndex = (e.Y / lHeight) + (intNumberOfPins * mintPageIndex);
 
             // Clicks below the last pin are ignored, so the index never passes the pin count.
-            if (mintComponentPinDescIndex > mintComponentPinHoleCount - 1) { return; }
-            int intPinDescIndex = mintComponentPinDescIndex;
+            if (intPinDescIndex > mintComponentPinHoleCount - 1) { return; }
+            mintComponentPinDescIndex = intPinDescIndex;
 
             //Select Pin Number
             lstr = mstrComponentPinDescArray[intPinDescIndex];
