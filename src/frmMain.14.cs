@@ -11,6 +11,7 @@ using System.IO;
 using System.IO.Ports;
 using System.Net;
 using System.Net.Cache;
+using System.Text.RegularExpressions;
 using Ionic.Zip;
 
 namespace PCBMaker
@@ -614,7 +615,7 @@ namespace PCBMaker
                         {
                             // Lines starting with "[" are section headers and lines starting with
                             // "//" are comments. Neither is a URL.
-                            if (strFileLines[i].Substring(0, 1) != "[" && !strFileLines[i].StartsWith("//"))
+                            if (strFileLines[i].Length > 0 && strFileLines[i].Substring(0, 1) != "[" && !strFileLines[i].StartsWith("//"))
                             {
                                 strInternetSearchURLs[j] = strFileLines[i] + "\r\n";
                                 j++;
@@ -637,7 +638,7 @@ namespace PCBMaker
 
                                 // Before the matching section is found, only headers are examined.
                                 // After it is found, every line is taken until the next header.
-                                if (strFileLines[i].Substring(0, 1) == "[")
+                                if (strFileLines[i].StartsWith("["))
                                 {
                                     strInternetSearchType = strFileLines[i].Substring(1, strFileLines[i].Length - 2);
                                     if (strInternetSearchType == "DataSheet" && button.Name == "btnDataSheet")
@@ -664,12 +665,12 @@ namespace PCBMaker
                             }
                             else if (intFound == 1)
                             {
-                                if (strFileLines[i].Substring(0, 1) == "[")
+                                if (strFileLines[i].StartsWith("["))
                                 {
                                     break;
                                 }
 
-                                if (!strFileLines[i].StartsWith("//"))
+                                if (strFileLines[i].Length > 0 && !strFileLines[i].StartsWith("//"))
                                 {
                                     strInternetSearchURLs[j] = strFileLines[i] + "\r\n";
                                     j++;
@@ -702,7 +703,7 @@ namespace PCBMaker
                     SendKeys.SendWait("+{END}");
                     wait(460);
                     strURL = strInternetSearchURLs[i].Replace("COMPONENT_NAME", strComponentName2);
-                    SendKeys.SendWait(strURL);
+                    SendKeys.SendWait(Regex.Replace(strURL, @"[+^%~(){}\[\]]", "{$0}"));
                     wait(250);
                     SendKeys.SendWait("{ENTER}");
                     wait(250);
@@ -826,7 +827,7 @@ namespace PCBMaker
                 string userName = "YOUR_FTP_USER";
                 string password = "YOUR_FTP_PASSWORD";
 
-                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(@"ftp://ftp.draredex.example/software");
+                FtpWebRequest request = (FtpWebRequest)WebRequest.Create(ftpurl);
                 request.Credentials = new NetworkCredential(userName, password);
                 request.KeepAlive = true;
                 request.UseBinary = true;
@@ -1026,6 +1027,11 @@ namespace PCBMaker
 
                 string strDestinationComponentObjectFileSpec = strComponentObjectsDir + "\\" + strComponentFileName;
 
+                if (File.Exists(strComponentFileSpec) == false)
+                {
+                    continue;
+                }
+
                 File.Copy(strComponentFileSpec, strDestinationComponentObjectFileSpec, true);
                 File.Delete(strComponentFileSpec);
 
@@ -1037,6 +1043,11 @@ namespace PCBMaker
 
             for (int i = 0; i < mintSelectedComponentImagesToMoveCount; i++)
             {
+                if (strNewFileSpecs[i] == null)
+                {
+                    continue;
+                }
+
                 string[] strFileSpecLines = File.ReadAllLines(strNewFileSpecs[i]);
                 // Line 3 (index 2) of an object file holds its component type. It is rewritten to
                 // the new type so the moved file matches its folder.
@@ -1106,6 +1117,12 @@ namespace PCBMaker
 
 
 
+            if (lstComponentImageFiles.SelectedIndex == -1)
+            {
+                MessageBox.Show("Select a Component first.");
+                return;
+            }
+
             strComponentImageFilename = lstComponentImageFiles.Items[lstComponentImageFiles.SelectedIndex].ToString();
             strComponentName = Path.GetFileNameWithoutExtension(strComponentImageFilename);
             strComponentObjectFileName = strComponentName + ".txt";
@@ -1152,6 +1169,12 @@ namespace PCBMaker
 
             string strComponentName;
             string strComponentImageFileName;
+
+            if (lstComponentImageFiles.SelectedIndex == -1)
+            {
+                MessageBox.Show("Select a Component first.");
+                return;
+            }
 
             strComponentImageFileName = lstComponentImageFiles.Items[lstComponentImageFiles.SelectedIndex].ToString();
             strComponentName = Path.GetFileNameWithoutExtension(strComponentImageFileName).ToString();
