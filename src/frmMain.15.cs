@@ -661,6 +661,7 @@ namespace PCBMaker
 							imgDisplay.Top = Convert.ToInt32((Height / 2) - (imgDisplay.Height / 2));
 							imgDisplay.Image = img;
 							imgDisplay.Refresh();
+							imgDisplay.Image = null;
 							img.Dispose(); //Release file for deletion.
 							File.Delete(component);
 						}
