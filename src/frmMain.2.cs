@@ -682,7 +682,11 @@ namespace PCBMaker
 
             for (int intIndex = 0; intIndex < cboFontSize.Items.Count; intIndex++)
             {
-                cboFontSize.SelectedIndex = intIndex;
+                if (cboFontSize.Items[intIndex].ToString() == "16")
+                {
+                    cboFontSize.SelectedIndex = intIndex;
+                    break;
+                }
             }
 
 
@@ -690,7 +694,7 @@ namespace PCBMaker
 
             for (int i = 0; i < mintNumberOfAppFonts; i++)
             {
-                cboFont.Items.Add(cboFont.Items[i].ToString());
+                cboFont.Items.Add(mstrAppFontFamFontNames[i]);
             }
 
             int intCounter = 0;
@@ -706,7 +710,7 @@ namespace PCBMaker
                     
                     // Each cached font takes the size of the font combo's own Font, not the board
                     // text size.
-                    mInstalledFont[intCounter] = new Font(fontFamily.ToString(), cboFont.Font.Size);
+                    mInstalledFont[intCounter] = new Font(fontFamily.Name, cboFont.Font.Size);
 
                     mstrFNList[intCounter] = fontFamily.Name.ToString();
 

@@ -266,9 +266,9 @@ namespace PCBMaker
                 mAppFonts.AddFontFile(strFile);
             }
             mintNumberOfAppFonts = mAppFonts.Families.Length;
-            foreach (FontFamily fontFamily in mAppFonts.Families)
+            for (int i = 0; i < mintNumberOfAppFonts; i++)
             {
-                cboFont.Items.Add(fontFamily.Name);
+                mstrAppFontFamFontNames[i] = mAppFonts.Families[i].Name;
             }
         }
 
