@@ -84,7 +84,7 @@ namespace PCBMaker
             }
             p.Y = p.Y + 1;
             // pntLast is the start of the segment being built. pntLastPixel stays at the start
-            // point, and the trace ends when a turn lands exactly on it.
+            // point, and the trace ends when a turn or a rightward step lands exactly on it.
             pntLast.X = p.X;
             pntLast.Y = p.Y;
             pntLastPixel.X = p.X;
@@ -128,9 +128,8 @@ namespace PCBMaker
                     {
                         gp.AddLine(pntLast.X, pntLast.Y, p.X, p.Y);
                         txtDebugConsole.Text = txtDebugConsole.Text + pntLast.X.ToString() + ", " + pntLast.Y.ToString() + ", " + p.X.ToString() + ", " + p.Y.ToString() + "\r\n";
-                        // Closing only happens when a turn falls on the start pixel. A trace that
-                        // passes the start in a straight run keeps going until it times out or
-                        // dead-ends.
+                        // Closing happens when a turn falls on the start pixel, or when a straight
+                        // run to the right reaches it.
                         if ((pntLastPixel.X == p.X) && (pntLastPixel.Y == p.Y))
                         {
                             return 1;
@@ -144,7 +143,7 @@ namespace PCBMaker
                     else
                     {
                         // No bend upward, so the run continues right while the next pixel is red.
-                        // No segment is added for a straight step.
+                        // No segment is added for a straight step unless it reaches the start pixel.
                         PixelColor = bmp.GetPixel(p.X + 1, p.Y);
                         if ((PixelColor.A == BoundaryColor.A) &&
                             (PixelColor.R == BoundaryColor.R) &&
@@ -152,6 +151,11 @@ namespace PCBMaker
                             (PixelColor.B == BoundaryColor.B))
                         {
                             p.X = p.X + 1;
+                            if ((pntLastPixel.X == p.X) && (pntLastPixel.Y == p.Y))
+                            {
+                                gp.AddLine(pntLast.X, pntLast.Y, p.X, p.Y);
+                                return 1;
+                            }
                         }
                         else
                         {
@@ -388,8 +392,8 @@ namespace PCBMaker
         private int GetPathOfBorderFromPointForRectangles(Bitmap bmp, System.Drawing.Point p, out GraphicsPath gp, out System.Drawing.Point PointOfFirstTimeToHitWall)
         {
             // Follows the same outward walk and four-state trace as GetPathOfBorderFromPoint, but
-            // with no time limit. An outline that never turns on its start pixel and never
-            // dead-ends keeps the loop running.
+            // with no time limit. An outline that never turns or steps right onto its start pixel
+            // and never dead-ends keeps the loop running.
             PointOfFirstTimeToHitWall = new System.Drawing.Point(0, 0);
             gp = new GraphicsPath();
             GraphicsPath gp2 = new GraphicsPath();
@@ -481,6 +485,11 @@ namespace PCBMaker
                             (PixelColor.B == BoundaryColor.B))
                         {
                             p.X = p.X + 1;
+                            if ((pntLastPixel.X == p.X) && (pntLastPixel.Y == p.Y))
+                            {
+                                gp.AddLine(pntLast.X, pntLast.Y, p.X, p.Y);
+                                return 1;
+                            }
                         }
                         else
                         {
