@@ -252,7 +252,7 @@ namespace PCBMaker
                     mintBegLineMatrixHoleIndex[t] = mintBegLineMatrixHoleIndex[t + 1];
                     mintEndLineMatrixHoleIndex[t] = mintEndLineMatrixHoleIndex[t + 1];
                     mintDrillHoleMatrixIndex[t] = mintDrillHoleMatrixIndex[t + 1];
-                    mintConnectorTabRelatedDrillHoleIndex[t] = mintConnectorTabRelatedDrillHoleIndex[t + 1] - 1;
+                    mintConnectorTabRelatedDrillHoleIndex[t] = mintConnectorTabRelatedDrillHoleIndex[t + 1] > intObjectindex ? mintConnectorTabRelatedDrillHoleIndex[t + 1] - 1 : mintConnectorTabRelatedDrillHoleIndex[t + 1];
                     mdblDrillHoleSize[t] = mdblDrillHoleSize[t + 1];
 
                     mRectObject[t].X = mRectObject[t + 1].X;
@@ -445,8 +445,9 @@ namespace PCBMaker
             {
                 int lintObjectIndex = mintObjectsOfAType[t];
 
-                if (mRectObject[lintObjectIndex].X > intRectArea)
+                if (mRectObject[lintObjectIndex].Width * mRectObject[lintObjectIndex].Height > intRectArea)
                 {
+                    intRectArea = mRectObject[lintObjectIndex].Width * mRectObject[lintObjectIndex].Height;
                     intWorkPieceObjectIndex = lintObjectIndex;
                 }
             }
@@ -574,7 +575,7 @@ namespace PCBMaker
             Point[] pntArray = new Point[20000];
             for (int t = 0; t < strPoints.Length; t++)
             {
-                pntArray = new Point[strPoints.Length];
+                pntArray = new Point[strPoints.Length - 1];
                 for (int t1 = 0; t1 < strPoints.Length - 1; t1++)
                 {
                     if (strPoints[t1] != "")
@@ -832,8 +833,8 @@ namespace PCBMaker
 
                                 if (rect.Contains(center))
                                 {
-                                    mintConnectedObjectCount = mintConnectedObjectCount + 1;
-                                    mintConnectedObject[mintConnectedObjectCount - 1] = t;
+                                    mintConnectedLineObjectCount = mintConnectedLineObjectCount + 1;
+                                    mintConnectedLineObject[mintConnectedLineObjectCount - 1] = t;
                                 }
                             }
                             else if (mRectObject[t].Y > mRectObject2[t].Y)
@@ -844,8 +845,8 @@ namespace PCBMaker
 
                                 if (rect.Contains(center))
                                 {
-                                    mintConnectedObjectCount = mintConnectedObjectCount + 1;
-                                    mintConnectedObject[mintConnectedObjectCount - 1] = t;
+                                    mintConnectedLineObjectCount = mintConnectedLineObjectCount + 1;
+                                    mintConnectedLineObject[mintConnectedLineObjectCount - 1] = t;
                                 }
                             }
                         }
@@ -858,8 +859,8 @@ namespace PCBMaker
 
                                 if (rect.Contains(center))
                                 {
-                                    mintConnectedObjectCount = mintConnectedObjectCount + 1;
-                                    mintConnectedObject[mintConnectedObjectCount - 1] = t;
+                                    mintConnectedLineObjectCount = mintConnectedLineObjectCount + 1;
+                                    mintConnectedLineObject[mintConnectedLineObjectCount - 1] = t;
                                 }
                             }
                             else if (mRectObject[t].X > mRectObject2[t].X)
@@ -869,8 +870,8 @@ namespace PCBMaker
 
                                 if (rect.Contains(center))
                                 {
-                                    mintConnectedObjectCount = mintConnectedObjectCount + 1;
-                                    mintConnectedObject[mintConnectedObjectCount - 1] = t;
+                                    mintConnectedLineObjectCount = mintConnectedLineObjectCount + 1;
+                                    mintConnectedLineObject[mintConnectedLineObjectCount - 1] = t;
                                 }
                             }
                         }

@@ -88,7 +88,7 @@ namespace PCBMaker
                 mintConnectedLineCollectionFlippedWithNoDuplicatesCount = mintConnectedLineCollectionCount;
             }
 
-            // Drill holes that no line starts or ends on get an outline of their pad.
+            // Drill holes that no line starts, ends or passes over get an outline of their pad.
             GetAllObjectsOfThisType(1);
             for (int i = 0; i < mintObjectsOfATypeCount; i++)
             {
