@@ -192,9 +192,9 @@ namespace PCBMaker
                 if (mintObjectType[i] == 0) //is a line
                 {
                     // Traces are hit only by the drill hole under their start point, and
-                    // components only by the hole at their matrix index; both indexes must be
-                    // valid hole indexes.
-                    if (mRectMatrixHole[mintBegLineMatrixHoleIndex[i]].Contains(pClick))
+                    // components only by the hole at their matrix index; an index of -1 is off
+                    // the grid and is never hit.
+                    if (mintBegLineMatrixHoleIndex[i] > -1 && mRectMatrixHole[mintBegLineMatrixHoleIndex[i]].Contains(pClick))
                     {
                         if (IsThisASelectedObject(i) == true)
                         {
@@ -212,7 +212,7 @@ namespace PCBMaker
                 }
                 else if (mintObjectType[i] == 1) //is a drill hole matrix
                 {
-                    if (mRectMatrixHole[mintDrillHoleMatrixIndex[i]].Contains(pClick))
+                    if (mintDrillHoleMatrixIndex[i] > -1 && mRectMatrixHole[mintDrillHoleMatrixIndex[i]].Contains(pClick))
                     {
                         if (IsThisASelectedObject(i) == true)
                         {
@@ -307,12 +307,9 @@ namespace PCBMaker
                     Point pP2 = new Point();
 
                     // A trace counts as inside only if the top-left corners of both end holes are
-                    // inside.
-                    pP1.X = mRectMatrixHole[mintBegLineMatrixHoleIndex[i]].X;
-                    pP1.Y = mRectMatrixHole[mintBegLineMatrixHoleIndex[i]].Y;
-
-                    pP2.X = mRectMatrixHole[mintEndLineMatrixHoleIndex[i]].X;
-                    pP2.Y = mRectMatrixHole[mintEndLineMatrixHoleIndex[i]].Y;
+                    // inside; an end off the grid (-1) is at its own rectangle.
+                    pP1 = mintBegLineMatrixHoleIndex[i] > -1 ? mRectMatrixHole[mintBegLineMatrixHoleIndex[i]].Location : mRectObject[i].Location;
+                    pP2 = mintEndLineMatrixHoleIndex[i] > -1 ? mRectMatrixHole[mintEndLineMatrixHoleIndex[i]].Location : mRectObject2[i].Location;
 
                     if (RectSelection.Contains(pP1) == true && RectSelection.Contains(pP2) == true)
                     {
@@ -604,6 +601,8 @@ namespace PCBMaker
                 {
                     mRectObject[k].X = mRectObject[k].X + intNewXDist;
                     mRectObject[k].Y = mRectObject[k].Y + intNewYDist;
+                    mpntLocation[k].X = mRectObject[k].X;
+                    mpntLocation[k].Y = mRectObject[k].Y;
                 }
                 else if (mintObjectType[k] == 8) //is a connector tab front half of it
                 {
@@ -637,13 +636,13 @@ namespace PCBMaker
             for (int j = 0; j < (tracearray.Length - 1) ; j++)
             {
                 xyIndividualArrayString = tracearray[j].Split(',');
-                PointF ptempF = new PointF(System.Convert.ToSingle(xyIndividualArrayString[0]), System.Convert.ToSingle(xyIndividualArrayString[1]));
+                PointF ptempF = new PointF(System.Convert.ToSingle(xyIndividualArrayString[0], System.Globalization.CultureInfo.InvariantCulture), System.Convert.ToSingle(xyIndividualArrayString[1], System.Globalization.CultureInfo.InvariantCulture));
                 pConnectorPathPoints[j].X = ptempF.X + intNewXDist;
                 pConnectorPathPoints[j].Y = ptempF.Y + intNewYDist;
 
                 // The stored trace is rewritten with the moved points, so every call shifts it for
-                // good; floats use the current culture's format.
-                tempstr = tempstr + pConnectorPathPoints[j].X.ToString() + ", " + pConnectorPathPoints[j].Y.ToString() + "; ";
+                // good; floats use the invariant culture's format.
+                tempstr = tempstr + pConnectorPathPoints[j].X.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + pConnectorPathPoints[j].Y.ToString(System.Globalization.CultureInfo.InvariantCulture) + "; ";
             }
 
             mstrConnectorPinTrace[k] = tempstr;
@@ -663,8 +662,8 @@ namespace PCBMaker
             for (int j = 0; j < (tracearray.Length - 1); j++)
             {
                 xyIndividualArrayString = tracearray[j].Split(',');
-                PointF ptempF = new PointF(System.Convert.ToSingle(xyIndividualArrayString[0]),
-                    System.Convert.ToSingle(xyIndividualArrayString[1]));
+                PointF ptempF = new PointF(System.Convert.ToSingle(xyIndividualArrayString[0], System.Globalization.CultureInfo.InvariantCulture),
+                    System.Convert.ToSingle(xyIndividualArrayString[1], System.Globalization.CultureInfo.InvariantCulture));
                 pConnectorPathPoints[j].X = ptempF.X;
                 pConnectorPathPoints[j].Y = ptempF.Y;
             }
@@ -737,6 +736,13 @@ namespace PCBMaker
             }
 
             int baseobjmatrixindex = matindex;
+
+            if (baseobjmatrixindex == -1)
+            {
+                intNewXDist = intInputDistX;
+                intNewYDist = intInputDistY;
+                return;
+            }
 
             // Example: a hole at X 100 and width 10 with a drag of 23 tests X 128 and snaps to the
             // hole there.
