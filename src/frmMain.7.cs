@@ -609,7 +609,7 @@ namespace PCBMaker
 
                         GrpPath2.AddLine(gp1, gp2);
                     }
-                    for (int i = 0; i < intBegIndex - 1; i++)
+                    for (int i = 0; i < intBegIndex; i++)
                     {
                         gp1.X = gpConnectedLineCollectionFlipped[gpValue].PathPoints[i].X;
                         gp1.Y = gpConnectedLineCollectionFlipped[gpValue].PathPoints[i].Y;
