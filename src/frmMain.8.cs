@@ -464,7 +464,7 @@ namespace PCBMaker
 
             g.FillRectangle(BlackBrush, rect);
 
-            // The red pen here is 3 pixels wide, while the earlier black fills are 1 pixel wide,
+            // The red pen here is 3 pixels wide, while the earlier black outlines are 1 pixel wide,
             // so red stays showing along the sides of any shared track.
             Pen RedPen = new Pen(Color.Red, 3);
 
@@ -494,17 +494,16 @@ namespace PCBMaker
                 for (Int32 j = 0; j < i; j++)
                 {
                     intConnectedLineIndex = mintConnectedLineCollectionFlippedIndexSortedByBiggestFirst[j];
-                    // FillPath paints the enclosed area of each earlier collection rather than its
-                    // outline. An open path is treated as closed for filling, so the black area
-                    // can reach well beyond the track itself.
-                    g.FillPath(BlackBrush, gpConnectedLineCollectionFlipped[intConnectedLineIndex]);
+                    // Each earlier collection is drawn as a black outline, so only its own track
+                    // is painted over.
+                    g.DrawPath(Pens.Black, gpConnectedLineCollectionFlipped[intConnectedLineIndex]);
                 }
 
 
 
-                // The bound here is < PointCount - 2, so the last segment of each collection is
-                // never examined.
-                for (Int32 k = 0; k < gpConnectedLineCollectionFlipped[index].PointCount - 2; k++)
+                // The bound here is <= PointCount - 2, so every segment is examined and k + 1
+                // stays within the path.
+                for (Int32 k = 0; k <= gpConnectedLineCollectionFlipped[index].PointCount - 2; k++)
                 {
                     p1.X = Convert.ToInt32(gpConnectedLineCollectionFlipped[index].PathPoints[k].X);
                     p1.Y = Convert.ToInt32(gpConnectedLineCollectionFlipped[index].PathPoints[k].Y);
@@ -574,12 +573,6 @@ namespace PCBMaker
 
                                             gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(IntersectPointMid, IntersectPointEnd);
 
-                                            Int32 k2 = gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PointCount - 1;
-                                            // The point-type bytes are copied from the source path
-                                            // at the same index k2, so this needs the output path
-                                            // to have no more points than the source.
-                                            gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PathData.Types[k2] = gpConnectedLineCollectionFlipped[index].PathData.Types[k2];
-
                                             currentIntersectPoint = -1;
                                         }
                                     }
@@ -588,6 +581,7 @@ namespace PCBMaker
                                         if (currentIntersectState == 1)
                                         {
                                             intNewGraphicsPathMade = 1;
+                                            currentIntersectState = 2;
 
                                             IntersectPointEnd.X = IntersectPointBegin.X;
                                             IntersectPointEnd.Y = IntersectPointBegin.Y - 1;
@@ -606,9 +600,6 @@ namespace PCBMaker
 
                                             gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(IntersectPointMid, IntersectPointEnd);
 
-                                            Int32 k2 = gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PointCount - 1;
-                                            gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PathData.Types[k2] = gpConnectedLineCollectionFlipped[index].PathData.Types[k2];
-
                                             currentIntersectPoint = -1;
                                         }
                                     }
@@ -621,14 +612,36 @@ namespace PCBMaker
                                 for (Int32 l = 0; l < absoluteDiff; l++)
                                 {
                                     IntersectPointBegin.Y = p1.Y - l;
-                                    // Once a run is open, every later pixel goes to the else
-                                    // branch and closes it, so each run here lasts one pixel.
-                                    if (IsRed(bit1, IntersectPointBegin) && currentIntersectState != 1)
+                                    // A red pixel opens a run or extends the open one; a non-red
+                                    // pixel closes it.
+                                    if (IsRed(bit1, IntersectPointBegin))
                                     {
                                         if (currentIntersectPoint == -1)
                                         {
                                             currentIntersectPoint = IntersectPointBegin.Y;
+                                            IntersectPointMid.X = IntersectPointBegin.X;
+                                            IntersectPointMid.Y = IntersectPointBegin.Y;
                                             currentIntersectState = 1;
+                                        }
+                                        else if (l == absoluteDiff - 1)
+                                        {
+                                            IntersectPointEnd.X = IntersectPointBegin.X;
+                                            IntersectPointEnd.Y = IntersectPointBegin.Y + 1;
+                                            Int32 k1 = mintConnectedLineCollectionFlippedWithNoDuplicatesCount;
+                                            if (gpConnectedLineCollectionFlippedWithNoDuplicates[k1] == null)
+                                            {
+                                                gpConnectedLineCollectionFlippedWithNoDuplicates[k1] = new GraphicsPath();
+
+                                                if (intNewGraphicsPathMade == 1)
+                                                {
+                                                    mintConnectedLineCollectionFlippedWithNoDuplicatesCount += 1;
+                                                    intNewGraphicsPathMade = 0;
+                                                }
+                                            }
+
+                                            gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(IntersectPointMid, IntersectPointEnd);
+
+                                            currentIntersectPoint = -1;
                                         }
                                     }
                                     else
@@ -636,6 +649,7 @@ namespace PCBMaker
                                         if (currentIntersectState == 1)
                                         {
                                             intNewGraphicsPathMade = 1;
+                                            currentIntersectState = 2;
                                             IntersectPointEnd.X = IntersectPointBegin.X;
                                             IntersectPointEnd.Y = IntersectPointBegin.Y + 1;
 
@@ -651,9 +665,6 @@ namespace PCBMaker
                                                 }
                                             }
                                             gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(IntersectPointMid, IntersectPointEnd);
-
-                                            Int32 k2 = gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PointCount - 1;
-                                            gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PathData.Types[k2] = gpConnectedLineCollectionFlipped[index].PathData.Types[k2];
 
                                             currentIntersectPoint = -1;
                                         }
@@ -675,16 +686,38 @@ namespace PCBMaker
                                         if (currentIntersectPoint == -1)
                                         {
                                             currentIntersectPoint = IntersectPointBegin.X;
+                                            IntersectPointMid.X = IntersectPointBegin.X;
+                                            IntersectPointMid.Y = IntersectPointBegin.Y;
                                             currentIntersectState = 1;
+                                        }
+                                        else if (l == absoluteDiff - 1)
+                                        {
+                                            IntersectPointEnd.X = IntersectPointBegin.X - 1;
+                                            IntersectPointEnd.Y = IntersectPointBegin.Y;
+                                            Int32 k1 = mintConnectedLineCollectionFlippedWithNoDuplicatesCount;
+                                            if (gpConnectedLineCollectionFlippedWithNoDuplicates[k1] == null)
+                                            {
+                                                gpConnectedLineCollectionFlippedWithNoDuplicates[k1] = new GraphicsPath();
+
+                                                if (intNewGraphicsPathMade == 1)
+                                                {
+                                                    mintConnectedLineCollectionFlippedWithNoDuplicatesCount += 1;
+                                                    intNewGraphicsPathMade = 0;
+                                                }
+                                            }
+
+                                            gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(IntersectPointMid, IntersectPointEnd);
+
+                                            currentIntersectPoint = -1;
                                         }
                                     }
                                     else
                                     {
-                                        // This tests intNewGraphicsPathMade, not the run state, so
-                                        // every non-red pixel adds a line whenever the flag is 1.
-                                        if (intNewGraphicsPathMade == 1)
+                                        // A non-red pixel closes the open run, if there is one.
+                                        if (currentIntersectState == 1)
                                         {
                                             intNewGraphicsPathMade = 1;
+                                            currentIntersectState = 2;
                                             IntersectPointEnd.Y = IntersectPointBegin.Y;
                                             IntersectPointEnd.X = IntersectPointBegin.X - 1;
                                             Int32 k1 = mintConnectedLineCollectionFlippedWithNoDuplicatesCount;
@@ -700,9 +733,6 @@ namespace PCBMaker
                                             }
 
                                             gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(IntersectPointMid, IntersectPointEnd);
-
-                                            Int32 k2 = gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PointCount - 1;
-                                            gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PathData.Types[k2] = gpConnectedLineCollectionFlipped[index].PathData.Types[k2];
                                             currentIntersectPoint = -1;
                                         }
                                     }
@@ -739,15 +769,13 @@ namespace PCBMaker
 
                                             gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(IntersectPointMid, IntersectPointEnd);
 
-                                            Int32 k2 = gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PointCount - 1;
-                                            gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PathData.Types[k2] = gpConnectedLineCollectionFlipped[index].PathData.Types[k2];
-
                                             currentIntersectPoint = -1;
                                         }
                                     }
                                     else if (currentIntersectState == 1)
                                     {
                                         intNewGraphicsPathMade = 1;
+                                        currentIntersectState = 2;
                                         IntersectPointEnd.Y = IntersectPointBegin.Y;
                                         IntersectPointEnd.X = IntersectPointBegin.X + 1;
                                         Int32 k1 = mintConnectedLineCollectionFlippedWithNoDuplicatesCount;
@@ -763,9 +791,6 @@ namespace PCBMaker
                                         }
 
                                         gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(IntersectPointMid, IntersectPointEnd);
-
-                                        Int32 k2 = gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PointCount - 1;
-                                        gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PathData.Types[k2] = gpConnectedLineCollectionFlipped[index].PathData.Types[k2];
 
                                         currentIntersectPoint = -1;
                                     }
@@ -788,9 +813,6 @@ namespace PCBMaker
                         }
 
                         gpConnectedLineCollectionFlippedWithNoDuplicates[k1].AddLine(p1, p2);
-
-                        Int32 k2 = gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PointCount - 1;
-                        gpConnectedLineCollectionFlippedWithNoDuplicates[k1].PathData.Types[k2] = gpConnectedLineCollectionFlipped[index].PathData.Types[k2];
 
                     }
                 }
