@@ -154,12 +154,12 @@ namespace PCBMaker
         private void btnMakeBIGMOSFET_Click(object sender, EventArgs e)
         {
 
-            float fltPinCenterSpacing = Convert.ToSingle(cboPinSpacing.Text);
+            float fltPinCenterSpacing = Convert.ToSingle(cboPinSpacing.Text.Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
             int intPinBaseSpacingWidth = 25; //2.5mm
             int intPinBaseSpacingHeight = 25; // this is the base height
             int intTotalCountRequested = Convert.ToInt32(Convert.ToInt32(txtTotalNumberOfPins.Text));
             // Spacing in mm times 10 gives pixels: 2.5 gives 25, and 3.33 gives 33.3, which
-            // Convert.ToInt32 rounds to 33. The spacing text is parsed with the current culture.
+            // Convert.ToInt32 rounds to 33. The spacing text is read with ',' or '.' as its decimal mark.
             float fltPinCenterSpacingInMS = fltPinCenterSpacing * 10;
             int intTracePitchWidth = Convert.ToInt32(fltPinCenterSpacingInMS);
             int intTracePitchHeight = Convert.ToInt32(fltPinCenterSpacingInMS);
