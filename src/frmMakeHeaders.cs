@@ -180,27 +180,27 @@ namespace PCBMaker
                         //female header
                         //no 3D for this one
                         //fill the base area
-                        rectNewRectangle = new Rectangle((0 + (numXPins * intLandWidth) + intLandOffset + intShadowOffset), (0 + (NumYPins * intLandHeight) + intLandOffset + intShadowOffset), (intLandWidth - (intLandOffset * 2)), (intLandHeight - (intLandOffset * 2)));
+                        rectNewRectangle = new Rectangle((0 + (numXPins * intLandWidth) + intLandOffset + intShadowOffset), (0 + (NumYPins * intLandHeight) + intLandOffset + intShadowOffset + intOffsetYTop), (intLandWidth - (intLandOffset * 2)), (intLandHeight - (intLandOffset * 2)));
                         gNewHeader.FillRectangle(brRoundPadSolidBrush2, rectNewRectangle);
 
                         //inner area
-                        rectNewRectangle = new Rectangle((0 + (numXPins * intLandWidth) + intLandOffset + 1 + intShadowOffset), (0 + (NumYPins * intLandHeight) + intLandOffset + 1 + intShadowOffset), (intLandWidth - ((intLandOffset + 1) * 2)), (intLandHeight - ((intLandOffset + 1) * 2)));
+                        rectNewRectangle = new Rectangle((0 + (numXPins * intLandWidth) + intLandOffset + 1 + intShadowOffset), (0 + (NumYPins * intLandHeight) + intLandOffset + 1 + intShadowOffset + intOffsetYTop), (intLandWidth - ((intLandOffset + 1) * 2)), (intLandHeight - ((intLandOffset + 1) * 2)));
                         gNewHeader.FillRectangle(brGray, rectNewRectangle);
 
                         //inner area
-                        rectNewRectangle = new Rectangle((intLandOffset + 5 + intShadowOffset + (numXPins * intLandWidth)), (0 + (NumYPins * intLandHeight) + intLandOffset + 2 + intShadowOffset), (intLandWidth - ((intLandOffset + 2) * 2)), (intLandHeight - ((intLandOffset + 2) * 2)));
+                        rectNewRectangle = new Rectangle((intLandOffset + 5 + intShadowOffset + (numXPins * intLandWidth)), (0 + (NumYPins * intLandHeight) + intLandOffset + 2 + intShadowOffset + intOffsetYTop), (intLandWidth - ((intLandOffset + 2) * 2)), (intLandHeight - ((intLandOffset + 2) * 2)));
                         gNewHeader.FillRectangle(brGray2, rectNewRectangle);
 
                         //innerest hole area
-                        rectNewRectangle = new Rectangle((intLandOffset + 5 + intShadowOffset + (numXPins * intLandWidth)), (0 + (NumYPins * intLandHeight) + intLandOffset + 3 + intShadowOffset), (intLandWidth - ((intLandOffset + 3) * 2)), (intLandHeight - ((intLandOffset + 3) * 2)));
+                        rectNewRectangle = new Rectangle((intLandOffset + 5 + intShadowOffset + (numXPins * intLandWidth)), (0 + (NumYPins * intLandHeight) + intLandOffset + 3 + intShadowOffset + intOffsetYTop), (intLandWidth - ((intLandOffset + 3) * 2)), (intLandHeight - ((intLandOffset + 3) * 2)));
                         gNewHeader.FillRectangle(brBlackSolidBrush, rectNewRectangle);
 
                         //if this is a 90 degree header, we need to draw the colored section for it
                         if (this.cboHeaderStyle.Text == "Female 90 Degree")
                         {
                             //fill this to be something
-                            rectNewRectangle = new Rectangle(0, 0, intImageWidth, intImageHeight);
-                            gNewHeader.FillRectangle(brBlackSolidBrush, rectNewRectangle);
+                            rectNewRectangle = new Rectangle((numXPins * intLandWidth), 0, intLandWidth, intOffsetYTop);
+                            gNewHeader.FillRectangle(newHeaderColor, rectNewRectangle);
                         }
                     }
 
