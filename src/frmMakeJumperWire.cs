@@ -71,7 +71,7 @@ namespace PCBMaker
 
             Bitmap bmpJumper_Wire = new Bitmap(intBmpWidth, intBmpHeight);
             Graphics g_Jumper_Wire = Graphics.FromImage(bmpJumper_Wire);
-            Rectangle rJumperWire = new Rectangle(intPaddingX, intPaddingY, intBmpWidth, intBmpHeight);
+            Rectangle rJumperWire = new Rectangle(0, 0, intBmpWidth, intBmpHeight);
             SolidBrush b_board = new SolidBrush(Color.FromArgb(255, 50, 40, 40));
             SolidBrush b_outlinec = new SolidBrush(Color.Black);
             SolidBrush b_highlightc = new SolidBrush(Color.DarkGray);
