@@ -189,7 +189,15 @@ namespace PCBMaker
 
             if (File.Exists(strFilePath) == true)
             {
-                mbmpOrginalColorBand = (Bitmap)Image.FromFile(strFilePath);
+                try
+                {
+                    mbmpOrginalColorBand = (Bitmap)Image.FromFile(strFilePath);
+                }
+                catch (OutOfMemoryException)
+                {
+                    MessageBox.Show("This file is not an image that can be opened.");
+                    return;
+                }
                 // The adjusted band is a separate copy, so the original stays unchanged for
                 // side-by-side display.
                 mbmpNewColorBand = (Bitmap)mbmpOrginalColorBand.Clone();
