@@ -137,6 +137,11 @@ namespace PCBMaker
         /// </summary>
         private void lstComponentImageFiles_Click(object sender, System.EventArgs e)
         {
+            if (lstComponentImageFiles.SelectedIndex == -1)
+            {
+                return;
+            }
+
             // Get file item string.
             string strListItem = lstComponentImageFiles.Items[lstComponentImageFiles.SelectedIndex].ToString();
             // Set text in name box.
@@ -146,6 +151,11 @@ namespace PCBMaker
 
         private void lstComponentImageFiles_SelectedIndexChanged(object sender, System.EventArgs e)
         {
+            if (lstComponentImageFiles.SelectedIndex == -1)
+            {
+                return;
+            }
+
             // Get file item string.
             string strListItem = lstComponentImageFiles.Items[lstComponentImageFiles.SelectedIndex].ToString();
             // Set text in name box.
