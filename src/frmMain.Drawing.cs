@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 
@@ -29,15 +30,15 @@ namespace PCBMaker
                 mintObjectType[mintObjectIndex] = 1;
                 mintDrillHoleMatrixIndex[mintObjectIndex] = intHole;
                 mRectObject[mintObjectIndex] = mRectMatrixHole[intHole];
-                mdblDrillHoleSize[mintObjectIndex] = Convert.ToDouble(cboDrillHoleDiameterInMM.Text);
+                mdblDrillHoleSize[mintObjectIndex] = Convert.ToDouble(cboDrillHoleDiameterInMM.Text.Replace(',', '.'), CultureInfo.InvariantCulture);
                 mintObjectComponentRotation[mintObjectIndex] = 0;
                 ReDrawPCB();
                 BackupPCBAfterChange();
             }
             else if (mintDrawMode == 2) // screw hole centred on the click, 0.1016 mm a pixel
             {
-                int intWidth = Convert.ToInt32(Convert.ToDouble(cboScrewHoleDiameterInMM.Text) / mdblXScale);
-                int intHeight = Convert.ToInt32(Convert.ToDouble(cboScrewHoleDiameterInMM.Text) / mdblYScale);
+                int intWidth = Convert.ToInt32(Convert.ToDouble(cboScrewHoleDiameterInMM.Text.Replace(',', '.'), CultureInfo.InvariantCulture) / mdblXScale);
+                int intHeight = Convert.ToInt32(Convert.ToDouble(cboScrewHoleDiameterInMM.Text.Replace(',', '.'), CultureInfo.InvariantCulture) / mdblYScale);
                 AddNewObject();
                 mintObjectType[mintObjectIndex] = 2;
                 mRectObject[mintObjectIndex] = new Rectangle(e.X - intWidth / 2, e.Y - intHeight / 2, intWidth, intHeight);
