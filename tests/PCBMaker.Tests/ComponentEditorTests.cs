@@ -97,6 +97,71 @@ namespace PCBMaker.Tests
         }
 
         [Fact]
+        public void ToPinRangeCountsOnFromAPinThatHoldsSeveralTypes()
+        {
+            Ui.Run(() =>
+            {
+                frmMain form = OpenNewImage();
+                for (int i = 0; i < 3; i++)
+                {
+                    int intObject = Ui.Get<int>(form, "mintActiveObjectCount");
+                    Ui.Call(form, "AddNewObject");
+                    Ui.Get<int[]>(form, "mintObjectType")[intObject] = 1;
+                    Ui.Get<int[]>(form, "mintDrillHoleMatrixIndex")[intObject] = i;
+                }
+                Ui.Click(form, "btnEnterPinMap_Click");
+                string[] astrTypes = Ui.Get<string[]>(form, "mstrComponentPinTypeRef");
+                Rectangle[] rectTypes = Ui.Get<Rectangle[]>(form, "mRectPinDescriptors");
+                System.Action<string> actType = strType =>
+                {
+                    Rectangle r = rectTypes[System.Array.IndexOf(astrTypes, strType)];
+                    Ui.Call(form, "picPinDescriptors_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0));
+                };
+                MouseEventArgs pressRow1 = new MouseEventArgs(MouseButtons.Left, 1, 40, 30, 0);
+                Ui.Call(form, "picPinDesc_MouseDown", form, pressRow1);
+                actType("D2");
+                Ui.Call(form, "picPinDesc_MouseDown", form, pressRow1);
+                actType("Ground");
+                Ui.Call(form, "picPinDesc_MouseDown", form, pressRow1);
+                Ui.Click(form, "btnToPin_Click");
+                actType("D3");
+
+                string[] astrPins = Ui.Get<string[]>(form, "mstrComponentPinDescArray");
+                Assert.Equal("D2 Ground", astrPins[1]);
+                Assert.Equal("D3", astrPins[2]);
+
+                // A press below the last pin leaves the current row as it was.
+                Ui.Call(form, "picPinDesc_MouseDown", form, new MouseEventArgs(MouseButtons.Left, 1, 40, 400, 0));
+                Assert.Equal(1, Ui.Get<int>(form, "mintComponentPinDescIndex"));
+                form.Close();
+            });
+        }
+
+        [Fact]
+        public void MovedImagesWithoutAnObjectFileGoToTheNewType()
+        {
+            Ui.Run(() =>
+            {
+                frmMain form = OpenNewImage();
+                ListBox lst = Ui.Get<ListBox>(form, "lstComponentImageFiles");
+                lst.SelectedIndex = lst.Items.IndexOf("Test Part.png");
+                Ui.Click(form, "btnMoveTo_Click");
+                ComboBox cboType = Ui.Get<ComboBox>(form, "cboComponentType");
+                cboType.SelectedIndex = cboType.Items.IndexOf("Capacitor");
+                Ui.AnswerDialogs(() => Ui.Click(form, "btnMove_Click"));
+
+                string strImages = Path.Combine(frmMain.mstrAppDataDir, "Components", "Component Images");
+                Assert.True(File.Exists(Path.Combine(strImages, "Capacitor", "Test Part.png")));
+                Assert.False(File.Exists(Path.Combine(strImages, "Resistor", "Test Part.png")));
+
+                lst.SelectedIndex = -1;
+                Assert.Equal(new[] { "Select a Component first.", "Select a Component first." },
+                    Ui.AnswerDialogs(() => { Ui.Click(form, "btnDeleteObjectData_Click"); Ui.Click(form, "btnEditImage_Click"); }));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void HeldButtonsStepAndBiggerKeepsTheAspectRatio()
         {
             Ui.Run(() =>

@@ -126,6 +126,30 @@ namespace PCBMaker.Tests
         }
 
         [Fact]
+        public void CropCirclesCropsACircleDrawnAwayFromTheCorner()
+        {
+            Ui.Run(() =>
+            {
+                frmMain form = Ui.NewMainForm();
+                Ui.OpenAndDrive<frmCropCircles>(form, "cropCirclesToolStripMenuItem_Click", dialog =>
+                {
+                    OpenFirstImage(dialog, "lstComponentImageFiles", "lstComponentImageFiles_MouseDoubleClick");
+                    PictureBox picDraw = Ui.Get<PictureBox>(dialog, "picDraw");
+                    Ui.Call(dialog, "picOriginalBmp_MouseDown", picDraw, new MouseEventArgs(MouseButtons.Left, 1, 100, 100, 0));
+                    Ui.Call(dialog, "picOriginalBmp_MouseMove", picDraw, new MouseEventArgs(MouseButtons.Left, 0, 150, 150, 0));
+                    Ui.Call(dialog, "picOriginalBmp_MouseUp", picDraw, new MouseEventArgs(MouseButtons.Left, 1, 150, 150, 0));
+                    Ui.Get<Button>(dialog, "btnCrop").PerformClick();
+                    Ui.Get<Button>(dialog, "btnSaveNewColorPic").PerformClick();
+                });
+
+                string strCropped = "GUI/CropCircles/Cropped/Placeholder.png";
+                Assert.Equal(Color.FromArgb(128, 128, 128), Pixel(strCropped, 125, 125));
+                Assert.Equal(Color.FromArgb(Color.PapayaWhip.ToArgb()), Pixel(strCropped, 25, 25));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void QuickSearchSettingsShowChangeAndSaveTheUrlFile()
         {
             Ui.Run(() =>
@@ -206,6 +230,30 @@ namespace PCBMaker.Tests
         }
 
         [Fact]
+        public void MakeHeaderDrawsTheFemale90DegreeBodyAboveItsPads()
+        {
+            Ui.Run(() =>
+            {
+                frmMain form = Ui.NewMainForm();
+                Ui.OpenAndDrive<frmMakeHeaders>(form, "makeHeaderToolStripMenuItem_Click", dialog =>
+                {
+                    Ui.Get<TextBox>(dialog, "txtHeaderName").Text = "Angled Header";
+                    Ui.Get<ComboBox>(dialog, "cboHeaderStyle").Text = "Female 90 Degree";
+                    Ui.Get<TextBox>(dialog, "txtNumberOfPinsPerRow").Text = "5";
+                    Ui.Get<TextBox>(dialog, "txtNumberOfPinRowsVertical").Text = "2";
+                    Ui.Get<Button>(dialog, "btnMakeHeader").PerformClick();
+                });
+
+                string strImage = "Components/Component Images/Connector/Header/Angled Header.png";
+                Assert.Equal(new Size(125, 125), ImageSize(strImage));
+                Assert.NotEqual(Color.FromArgb(255, 0, 0, 0), Pixel(strImage, 2, 2));
+                Assert.NotEqual(Pixel(strImage, 2, 2), Pixel(strImage, 5, 80));
+                Assert.NotEqual(Color.FromArgb(255, 0, 0, 0), Pixel(strImage, 5, 80));
+                form.Close();
+            });
+        }
+
+        [Fact]
         public void MakeHeaderRefusesAPinCountThatIsNotANumber()
         {
             Ui.Run(() =>
@@ -243,6 +291,7 @@ namespace PCBMaker.Tests
 
                 // 4 holes of 25 less 6 of padding each side, drawn with the gold texture.
                 Assert.Equal(new Size(88, 13), ImageSize("Components/Component Images/Jumper Wire/Test Wire.png"));
+                Assert.Equal(255, Pixel("Components/Component Images/Jumper Wire/Test Wire.png", 1, 1).A);
                 string[] astrLines = Lines("Components/Component Objects/Jumper Wire/Test Wire.txt");
                 Assert.Equal(new[] { "Test Wire", "Test Wire.png", "JumperWire", "0", "6", "4", "88", "13", "2" }, astrLines.Take(9));
                 // The two ends: the first hole and the fourth.

@@ -172,6 +172,26 @@ namespace PCBMaker.Tests
         }
 
         [Fact]
+        public void ExcludedSelectionShiftsTheRedChannelOutsideItOnly()
+        {
+            Ui.Run(() =>
+            {
+                frmMain f = NewMainFormWithTestImage();
+                frmImageProcessing w = OpenOnTestImage(f);
+                Ui.Get<RadioButton>(w, "radioExcludeSelection").Checked = true;
+                Drag(w, 10, 10, 40, 40);
+                Txt(w, "txtColorR").Text = "50";
+                Ui.AnswerDialogs(() => Ui.Click(w, "btnApplyColorAdjustment_Click"));
+
+                Bitmap bmp = Step(w);
+                Assert.Equal(Color.FromArgb(255, 150, 100, 100), bmp.GetPixel(5, 5));
+                Assert.Equal(colorGrey, bmp.GetPixel(20, 20));
+                w.Close();
+                f.Close();
+            });
+        }
+
+        [Fact]
         public void KeyColourPickedOnThePictureIsReplacedWithGreen()
         {
             Ui.Run(() =>

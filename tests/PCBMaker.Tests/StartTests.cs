@@ -21,6 +21,7 @@ namespace PCBMaker.Tests
                 Assert.Contains("Blinker", Ui.Get<ListBox>(form, "lstPCBFiles").Items.Cast<object>().Select(i => i.ToString()));
                 Assert.Contains("Resistor", Ui.Get<ComboBox>(form, "cboComponentType").Items.Cast<object>().Select(i => i.ToString()));
                 Assert.Equal(2, Ui.Get<ComboBox>(form, "cboDrillHoleDiameterInMM").SelectedIndex);
+                Assert.Equal("16", Ui.Get<ComboBox>(form, "cboFontSize").SelectedItem);
                 Assert.True(Ui.Get<PictureBox[]>(form, "picButtonTray")[0].Visible);
 
                 Ui.Get<ToolStripMenuItem>(form, "exitToolStripMenuItem").PerformClick();

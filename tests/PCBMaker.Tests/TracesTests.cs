@@ -79,9 +79,26 @@ namespace PCBMaker.Tests
                 Click(f, "btnGenerateTraces_Click");
                 Set(f, "mstrLicenseLevel", "7");
                 Set(f, "mstrPCBName", "TwoNets");
-                Click(f, "btnGenerateGCode_Click");
+                Ui.Get<CheckBox>(f, "chkDoTracesOfOutlinesOfScrewHolesAndPerimiterOnly").Checked = false;
+                Click(f, "btnApplyGCodeSettings_Click");
+                // A user whose locale writes decimals with a comma still gets dots in the G-code.
+                System.Globalization.CultureInfo ciBefore = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try
+                {
+                    Click(f, "btnGenerateGCode_Click");
+                    Assert.Equal("de-DE", System.Threading.Thread.CurrentThread.CurrentCulture.Name);
+                }
+                finally
+                {
+                    System.Threading.Thread.CurrentThread.CurrentCulture = ciBefore;
+                }
 
                 string strGCode = File.ReadAllText((string)Get(f, "mstrGCodeFilesDirInPCBMaker") + "\\TwoNets.ngc");
+                Assert.DoesNotMatch(@"\d,\d", strGCode);
+                // Each pass of the end mill round the perimeter runs one step deeper.
+                string strPerimeter = strGCode.Substring(strGCode.IndexOf("(PERIMETER CUTS for MILLING"));
+                Assert.Equal(6, strPerimeter.Split('\n').Where(l => l.StartsWith("G01 X") && l.Contains(" Z")).Select(l => l.Split(' ')[3]).Distinct().Count());
                 int intTraces = strGCode.IndexOf("(TRACES)");
                 string strTraces = strGCode.Substring(intTraces, strGCode.IndexOf("(LONELY DRILL HOLE") - intTraces);
                 Assert.Equal(2, strTraces.Split(new[] { "G01 Z1 " }, StringSplitOptions.None).Length - 1);
