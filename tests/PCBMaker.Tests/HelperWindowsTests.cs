@@ -8,7 +8,7 @@ using Xunit;
 namespace PCBMaker.Tests
 {
     /// <summary>
-    /// The helper windows of issue 9, each opened through its menu handler as a user's click opens
+    /// The helper windows, each opened through its menu handler as a user's click opens
     /// it, then driven while it shows.
     /// </summary>
     public class HelperWindowsTests

@@ -11,10 +11,10 @@ using Xunit;
 namespace PCBMaker.Tests
 {
     /// <summary>
-    /// The windows of issue 10, each opened through its menu handler as a user's click opens it,
-    /// then filled in and clicked while it shows.
+    /// The component makers, the parts list and Text To Hard Code, each opened through its menu
+    /// handler as a user's click opens it, then filled in and clicked while it shows.
     /// </summary>
-    public class MissingWindowsTests
+    public class MakerAndListWindowsTests
     {
         private static List<string> ClickAndAnswer(Form dialog, string strButton)
         {
