@@ -19,23 +19,37 @@ namespace PCBMaker.Tests
         private static readonly Control marshal;
         private static Exception handlerError;
 
+        [System.Runtime.InteropServices.DllImport("libX11.so.6")]
+        private static extern IntPtr XOpenDisplay(IntPtr display);
+
         static Ui()
         {
+            // Under xvfb-run, WinForms' first connection to the new Xvfb now and then fails ("Could not
+            // open display"), and WinForms opens the display only once a process. A connection made here
+            // first, tried until the display answers and kept open, avoids that.
+            for (int i = 0; i < 100 && XOpenDisplay(IntPtr.Zero) == IntPtr.Zero; i++) Thread.Sleep(100);
             var ready = new ManualResetEvent(false);
             Control control = null;
+            Exception startError = null;
             var thread = new Thread(() =>
             {
-                Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
-                Application.ThreadException += (s, e) => { if (handlerError == null) handlerError = e.Exception; };
-                control = new Control();
-                control.CreateControl();
+                try
+                {
+                    Application.SetUnhandledExceptionMode(UnhandledExceptionMode.CatchException);
+                    Application.ThreadException += (s, e) => { if (handlerError == null) handlerError = e.Exception; };
+                    control = new Control();
+                    control.CreateControl();
+                }
+                // Kept in a local: a static of Ui would wait for this constructor, which waits for ready.
+                catch (Exception ex) { startError = ex; }
                 ready.Set();
-                Application.Run();
+                if (startError == null) Application.Run();
             });
             thread.SetApartmentState(ApartmentState.STA);
             thread.IsBackground = true;
             thread.Start();
             ready.WaitOne();
+            if (startError != null) throw startError;
             marshal = control;
         }
 
