@@ -72,11 +72,13 @@ namespace PCBMaker
             LoadImageFiles(strComponentObjectSubDir);
         }
 
-        /// <summary>
-        /// This expects a component type to be selected, because SelectedIndex is used as an index.
-        /// </summary>
         private void btnRefreshComponentTypes_Click(object sender, System.EventArgs e)
         {
+            // Check if something is selected.
+            if (btnSetDirectory.SelectedIndex == -1)
+            {
+                return;
+            }
             // Get selected object component type directory.
             string strObjectComponentDir = btnSetDirectory.Items[btnSetDirectory.SelectedIndex].ToString().Replace("/", "\\");
 
@@ -90,6 +92,18 @@ namespace PCBMaker
 
         private void btnResizeImage_Click(object sender, System.EventArgs e)
         {
+            // Get x percent Value: text that is not a number counts as 0.
+            double doub;
+            double.TryParse(txtPercent.Text, out doub);
+            // Calculate new width and height.
+            int intMorphedWidth = System.Convert.ToInt32((doub / 100) * mbmpCurrentOriginal.Width);
+            int intMorphedHeight = System.Convert.ToInt32((doub / 100) * mbmpCurrentOriginal.Height);
+            // A size under one pixel makes no image, so no step is added.
+            if (intMorphedWidth < 1 || intMorphedHeight < 1)
+            {
+                System.Windows.Forms.MessageBox.Show("Enter a percent larger than 0.");
+                return;
+            }
             // The current image is stored as a separate copy in the slot it leaves, before the
             // index moves on. Steps already saved keep their own bitmap.
             mbmpDraw[mintmbmpDrawIndex] = (System.Drawing.Bitmap)mbmpCurrentOriginal.Clone();
@@ -99,11 +113,6 @@ namespace PCBMaker
             mintmbmpDrawIndex = mintmbmpDrawCount - 1;
             // Refresh display
             lblIndex.Text = mintmbmpDrawIndex.ToString();
-            // Get x percent Value:
-            double doub = System.Convert.ToDouble(txtPercent.Text);
-            // Calculate new width and height.
-            int intMorphedWidth = System.Convert.ToInt32((doub / 100) * mbmpCurrentOriginal.Width);
-            int intMorphedHeight = System.Convert.ToInt32((doub / 100) * mbmpCurrentOriginal.Height);
             // Declare a rectangle of a certain size.
             System.Drawing.Rectangle recDest = new System.Drawing.Rectangle(0, 0, intMorphedWidth, intMorphedHeight);
             // Declare a new bmp of a certain size.
@@ -183,6 +192,21 @@ namespace PCBMaker
 
         private void btnResizeImageStretch_Click(object sender, System.EventArgs e)
         {
+            // Get percent Values: text that is not a number counts as 0.
+            double doubWidth;
+            double doubHeight;
+            double.TryParse(txtStretchWidthPercent.Text, out doubWidth);
+            double.TryParse(txtStretchHeightPercent.Text, out doubHeight);
+            // Calculate new width and height.
+            int intMorphedWidth = System.Convert.ToInt32((doubWidth / 100) * mbmpCurrentOriginal.Width);
+            // Width and height scale separately. 150 % by 50 % turns 200 x 120 into 300 x 60.
+            int intMorphedHeight = System.Convert.ToInt32((doubHeight / 100) * mbmpCurrentOriginal.Height);
+            // A size under one pixel makes no image, so no step is added.
+            if (intMorphedWidth < 1 || intMorphedHeight < 1)
+            {
+                System.Windows.Forms.MessageBox.Show("Enter a percent larger than 0.");
+                return;
+            }
             // A copy goes into the slot being left, so that step is not changed by later work.
             mbmpDraw[mintmbmpDrawIndex] = (System.Drawing.Bitmap)mbmpCurrentOriginal.Clone();
             // Increment mintmbmpDrawCount.
@@ -191,13 +215,6 @@ namespace PCBMaker
             mintmbmpDrawIndex = mintmbmpDrawCount - 1;
             // Refresh display
             lblIndex.Text = mintmbmpDrawIndex.ToString();
-            // Get percent Values:
-            double doubWidth = System.Convert.ToDouble(txtStretchWidthPercent.Text);
-            double doubHeight = System.Convert.ToDouble(txtStretchHeightPercent.Text);
-            // Calculate new width and height.
-            int intMorphedWidth = System.Convert.ToInt32((doubWidth / 100) * mbmpCurrentOriginal.Width);
-            // Width and height scale separately. 150 % by 50 % turns 200 x 120 into 300 x 60.
-            int intMorphedHeight = System.Convert.ToInt32((doubHeight / 100) * mbmpCurrentOriginal.Height);
             // Declare a rectangle of a certain size.
             System.Drawing.Rectangle recDest = new System.Drawing.Rectangle(0, 0, intMorphedWidth, intMorphedHeight);
             // Declare a new bmp of a certain size.
@@ -332,7 +349,7 @@ namespace PCBMaker
         private void btnSetMorphFromBmp_Click(object sender, System.EventArgs e)
         {
             // Check if something is selected.
-            if (btnSetDirectory.SelectedIndex == -1)
+            if (btnSetDirectory.SelectedIndex == -1 || lstComponentImageFiles.SelectedIndex == -1)
             {
                 return;
             }
@@ -363,7 +380,7 @@ namespace PCBMaker
         private void btnSetMorphToBmp_Click(object sender, System.EventArgs e)
         {
             // Check if something is selected.
-            if (btnSetDirectory.SelectedIndex == -1)
+            if (btnSetDirectory.SelectedIndex == -1 || lstComponentImageFiles.SelectedIndex == -1)
             {
                 return;
             }

@@ -571,17 +571,17 @@ namespace PCBMaker
 
 
             GetSelectedRectanges(4);
-            // The thumbnail slot is the last position among the selected areas of this type, not
-            // the overall area index.
-            int intFlagTypeColorOrNoFill = mintRectAreaSelectedCount - 1;
+            // The thumbnail slot is the overall area index, so each type's thumbnails keep their
+            // own slots. Its place in the list is its position among the areas of this type.
+            int intFlagTypeColorOrNoFill = intLocalIndex;
 
             mpicRectArea[intFlagTypeColorOrNoFill] = new System.Windows.Forms.PictureBox();
             this.Controls.Add(mpicRectArea[intFlagTypeColorOrNoFill]);
             mpicRectArea[intFlagTypeColorOrNoFill].Parent = this.pnlColorAdjuster;
             mpicRectArea[intFlagTypeColorOrNoFill].Left = intListLeft;
             // Thumbnails stack downward by the button height plus 3 pixels each. For example, with
-            // a 23 pixel button the third thumbnail (slot 2) sits 52 pixels below the first.
-            mpicRectArea[intFlagTypeColorOrNoFill].Top = intListTop + (this.btnKeep.Height + vSpace) * intFlagTypeColorOrNoFill;
+            // a 23 pixel button the third thumbnail of a type sits 52 pixels below the first.
+            mpicRectArea[intFlagTypeColorOrNoFill].Top = intListTop + (this.btnKeep.Height + vSpace) * (mintRectAreaSelectedCount - 1);
             mpicRectArea[intFlagTypeColorOrNoFill].Width = intListWidth;
             mpicRectArea[intFlagTypeColorOrNoFill].Height = intListHeight;
             // The thumbnail crop comes from the unedited original, taken at the stored rectangle.
@@ -619,13 +619,13 @@ namespace PCBMaker
 
 
             GetSelectedRectanges(3);
-            int intFlagTypeColorOrNoFill = mintRectAreaSelectedCount - 1;
+            int intFlagTypeColorOrNoFill = intLocalIndex;
 
             mpicRectArea[intFlagTypeColorOrNoFill] = new System.Windows.Forms.PictureBox();
             this.Controls.Add(mpicRectArea[intFlagTypeColorOrNoFill]);
             mpicRectArea[intFlagTypeColorOrNoFill].Parent = this.pnlColorAdjuster;
             mpicRectArea[intFlagTypeColorOrNoFill].Left = intListLeft;
-            mpicRectArea[intFlagTypeColorOrNoFill].Top = intListTop + (this.btnKeep.Height + vSpace) * intFlagTypeColorOrNoFill;
+            mpicRectArea[intFlagTypeColorOrNoFill].Top = intListTop + (this.btnKeep.Height + vSpace) * (mintRectAreaSelectedCount - 1);
             mpicRectArea[intFlagTypeColorOrNoFill].Width = intListWidth;
             mpicRectArea[intFlagTypeColorOrNoFill].Height = intListHeight;
             // The crop rectangle here is read at intLocalIndex, as in the type 4 handler.
@@ -646,13 +646,13 @@ namespace PCBMaker
             GetSelectedRectanges(intFlagTypeColorOrNoFill);
             for (int i = 0; i < mintRectAreaSelectedCount; i++)
             {
-                mpicRectArea[i].Dispose();
+                mpicRectArea[mintRectAreaSelected[i]].Dispose();
             }
             intFlagTypeColorOrNoFill = 4;
             GetSelectedRectanges(intFlagTypeColorOrNoFill);
             for (int i = 0; i < mintRectAreaSelectedCount; i++)
             {
-                mpicRectArea[i].Dispose();
+                mpicRectArea[mintRectAreaSelected[i]].Dispose();
             }
 
 

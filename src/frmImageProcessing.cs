@@ -131,7 +131,7 @@ namespace PCBMaker
         private int mintRectAreaCount = 0;
         private Rectangle[] mRectArea = new Rectangle[100];
         private int[] mintAreaType = new int[100];
-        PictureBox[] mpicRectArea = new PictureBox[50];
+        PictureBox[] mpicRectArea = new PictureBox[100];
 
         private int mintKeepAreaRectCount = 0;
         private int mintKeepAreaRectIndex = 0;

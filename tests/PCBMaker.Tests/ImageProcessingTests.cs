@@ -232,6 +232,15 @@ namespace PCBMaker.Tests
                 Assert.Equal(colorGrey, bmp.GetPixel(64, 40));
                 Assert.Equal(0, bmp.GetPixel(1, 1).A);
 
+                // A percent that is not a number, or 0, is refused and adds no step.
+                Txt(w, "txtPercent").Text = "abc";
+                Assert.Single(Ui.AnswerDialogs(() => Ui.Click(w, "btnResizeImage_Click")));
+                Txt(w, "txtStretchWidthPercent").Text = "0";
+                Assert.Single(Ui.AnswerDialogs(() => Ui.Click(w, "btnResizeImageStretch_Click")));
+                Assert.Equal(1, Ui.Get<int>(w, "mintmbmpDrawIndex"));
+                Assert.Same(bmp, Step(w));
+
+                Txt(w, "txtPercent").Text = "50";
                 Ui.Click(w, "btnResizeImage_Click");
                 Assert.Equal(new Size(64, 64), Step(w).Size);
                 Assert.Equal(colorBlue, Step(w).GetPixel(32, 50));
@@ -337,7 +346,7 @@ namespace PCBMaker.Tests
                 Drag(w, 20, 20, 30, 30);
                 Ui.Click(w, "btnKeep_Click");
                 Assert.Equal(new[] { "1,20,20,60,40", "2,50,30,20,10", "3,20,20,10,10" }, File.ReadAllLines(SettingsFile("LastRectangles.txt")));
-                PictureBox picThumb = Ui.Get<PictureBox[]>(w, "mpicRectArea")[0];
+                PictureBox picThumb = Ui.Get<PictureBox[]>(w, "mpicRectArea").Single(p => p != null);
                 Assert.Equal(Ui.Get<Panel>(w, "pnlColorAdjuster"), picThumb.Parent);
                 Assert.True(picThumb.Visible);
 
@@ -348,8 +357,14 @@ namespace PCBMaker.Tests
                 Assert.Equal(Color.FromArgb(255, 0, 128, 0), bmp.GetPixel(55, 35));
                 Assert.Equal(0, bmp.GetPixel(5, 5).A);
 
+                // A green area's thumbnail is kept beside the kept area's, and Clear disposes both.
+                Drag(w, 60, 20, 70, 30);
+                Ui.Click(w, "btnMakeGreen_Click");
+                PictureBox[] picThumbs = Ui.Get<PictureBox[]>(w, "mpicRectArea").Where(p => p != null).ToArray();
+                Assert.Equal(2, picThumbs.Length);
+                Assert.Contains(picThumb, picThumbs);
                 Ui.Click(w, "btnClearRectangles_Click");
-                Assert.True(picThumb.IsDisposed);
+                Assert.All(picThumbs, p => Assert.True(p.IsDisposed));
                 Assert.Empty(File.ReadAllLines(SettingsFile("LastRectangles.txt")));
                 w.Close();
                 f.Close();
@@ -379,6 +394,26 @@ namespace PCBMaker.Tests
                 Assert.True(txtReport.Visible);
                 // B's red outline and its blue half find no match in A; its 4 x 9 grey pixels do.
                 Assert.StartsWith("Match Count = \t36\r\nout of A = \t100\r\nout of B = \t100", txtReport.Text);
+                w.Close();
+                f.Close();
+            });
+        }
+
+        [Fact]
+        public void RefreshAndMorphImagesWithNothingSelectedDoNothing()
+        {
+            Ui.Run(() =>
+            {
+                frmMain f = NewMainFormWithTestImage();
+                Ui.Click(f, "btnImageProcessing_Click");
+                frmImageProcessing w = Application.OpenForms.OfType<frmImageProcessing>().Last();
+                Assert.Equal(-1, Ui.Get<ComboBox>(w, "btnSetDirectory").SelectedIndex);
+                Ui.Click(w, "btnRefreshComponentTypes_Click");
+                Ui.Get<ComboBox>(w, "btnSetDirectory").SelectedItem = "Resistor";
+                Assert.Equal(-1, Ui.Get<ListBox>(w, "lstComponentImageFiles").SelectedIndex);
+                Ui.Click(w, "btnSetMorphFromBmp_Click");
+                Ui.Click(w, "btnSetMorphToBmp_Click");
+                Assert.Equal(new string[2], Ui.Get<string[]>(w, "mstrMorphBmpFileSpec"));
                 w.Close();
                 f.Close();
             });
