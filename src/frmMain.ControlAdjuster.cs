@@ -411,6 +411,9 @@ namespace PCBMaker
 
         private void lstColorSchemes_DoubleClick(object sender, EventArgs e)
         {
+            if (lstColorSchemes.SelectedIndex == -1)
+                return;
+
             mstrColorSchemeName = lstColorSchemes.Items[lstColorSchemes.SelectedIndex].ToString();
             txtColorSchemeName.Text = mstrColorSchemeName;
             mstrColorSchemeFileName = lstColorSchemes.Items[lstColorSchemes.SelectedIndex].ToString() + ".txt";
@@ -563,7 +566,9 @@ namespace PCBMaker
 
         private void btnLoadColorScheme_Click(object sender, EventArgs e)
         {
-            // SelectedIndex must not be -1 here, or indexing Items throws.
+            if (lstColorSchemes.SelectedIndex == -1)
+                return;
+
             mstrColorSchemeName = lstColorSchemes.Items[lstColorSchemes.SelectedIndex].ToString();
             mstrColorSchemeFileName = lstColorSchemes.Items[lstColorSchemes.SelectedIndex].ToString() + ".txt";
             mstrColorSchemeFileSpec = mstrColorSchemesDir + @"\" + mstrColorSchemeFileName;
@@ -1005,7 +1010,9 @@ namespace PCBMaker
 
                     Bitmap bm = new Bitmap(picControlAdjuster.Width, picControlAdjuster.Height);
                     // The Graphics object and pen are created from the adjuster's current image
-                    // but draw nothing. The image is assigned back unchanged.
+                    // but draw nothing. The image is assigned back unchanged, and the new bitmap
+                    // is disposed before bm takes that image.
+                    bm.Dispose();
                     bm = (Bitmap)picControlAdjuster.Image;
 
                     Graphics gx = Graphics.FromImage(bm);

@@ -185,6 +185,13 @@ namespace PCBMaker.Tests
                 Assert.NotEqual(colSaved, mButtonTrayColor[0, 0]);
                 Ui.Click(f, "btnLoadColorScheme_Click");
                 Assert.Equal(colSaved, mButtonTrayColor[0, 0]);
+
+                // With no scheme selected, Load and a double-click on the list load nothing.
+                Ui.Call(f, "picControlAdjuster_MouseDown", picControlAdjuster, new MouseEventArgs(MouseButtons.Left, 1, intBandWidth / 2, intRowHeight + 2, 0));
+                lstColorSchemes.SelectedIndex = -1;
+                Ui.Click(f, "btnLoadColorScheme_Click");
+                Ui.Click(f, "lstColorSchemes_DoubleClick");
+                Assert.NotEqual(colSaved, mButtonTrayColor[0, 0]);
                 f.Close();
             });
         }
