@@ -12,9 +12,12 @@ namespace PCBMaker
 	{
         private void btnApplyGCodeSettings_Click(Object sender, EventArgs e)
         {
-            // Copies every field from the form into the working settings. Text that is not a
-            // number in the current culture throws FormatException here. Fields assigned before
-            // the bad one are already updated when the exception is thrown.
+            // Copies every field from the form into the working settings. Every field is checked
+            // first, so text that is not a number in the current culture changes no setting.
+            if (!GCodeSettingsAreNumbers())
+            {
+                return;
+            }
             mdblZSafeHeight = Convert.ToDouble(txtZSafeHeight.Text);
             mdblZHeightForBitChanges = Convert.ToDouble(txtZHeightForBitChanges.Text);
             mdblZDownHeightForTraces = Convert.ToDouble(txtZDownHeightForTraces.Text);
@@ -28,8 +31,8 @@ namespace PCBMaker
             mdblMillingBitFeedRate = Convert.ToDouble(txtMillingBitFeedRate.Text);
             mdblG00FeedRate = Convert.ToDouble(txtG00FeedRate.Text);
             mdblZUpFeedRate = Convert.ToDouble(txtZUpFeedRate.Text);
-            // Count fields go through Convert.ToInt32, so a value such as "2.5" throws here, even
-            // though the double fields above accept it.
+            // Count fields go through Convert.ToInt32, so a value such as "2.5" is refused by the
+            // check above, even though the double fields accept it.
             mintNumberOfExtraPassesTraceMilling = Convert.ToInt32(txtNumberOfExtraPassesTraceMilling.Text);
             mdblZDepthPerExtraPassTraceMilling = Convert.ToDouble(txtZDepthPerExtraPassesTraceMilling.Text);
            
@@ -129,6 +132,31 @@ namespace PCBMaker
             mintRepeaterNumerOfRows = Convert.ToInt32(txtRepeaterNumerOfRows.Text);
             mintRepeaterSpaceBetweenCols = Convert.ToInt32(txtRepeaterSpaceBetweenCols.Text);
             mintRepeaterSpaceBetweenRows = Convert.ToInt32(txtRepeaterSpaceBetweenRows.Text);
+        }
+
+        /// <summary>
+        /// True when every settings box holds a number that Apply can read, a whole number for the
+        /// counts. Otherwise it says so, puts the caret in the first bad box and returns false.
+        /// </summary>
+        private bool GCodeSettingsAreNumbers()
+        {
+            double dblValue;
+            int intValue;
+            TextBox[] txtCounts = { txtNumberOfExtraPassesTraceMilling, txtRepeaterNumerOfCols, txtRepeaterNumerOfRows, txtRepeaterSpaceBetweenCols, txtRepeaterSpaceBetweenRows };
+            foreach (TextBox txt in new TextBox[] { txtZSafeHeight, txtZHeightForBitChanges, txtZDownHeightForTraces, txtZDownHeightForVBitPreDrills,
+                txtZDownHeightForDrills, txtZInitialDownHeightForPerimeterCuts, txtZDownFeedRateTo1mm, txtVBitFeedRate, txtDrillHoleIsolationTracesFeedRate,
+                txtZDrilDownPenetrateFeedRate, txtMillingBitFeedRate, txtG00FeedRate, txtZUpFeedRate, txtNumberOfExtraPassesTraceMilling,
+                txtZDepthPerExtraPassesTraceMilling, txtXandYOffSetOnEveryOtherPass, txtNumberOfPassesPerimeterMilling, txtZDepthPerPassPerimeterMilling,
+                txtXScale, txtYScale, txtRepeaterNumerOfCols, txtRepeaterNumerOfRows, txtRepeaterSpaceBetweenCols, txtRepeaterSpaceBetweenRows })
+            {
+                if (Array.IndexOf(txtCounts, txt) > -1 ? !int.TryParse(txt.Text, out intValue) : !double.TryParse(txt.Text, out dblValue))
+                {
+                    MessageBox.Show("Enter a number in each setting, a whole number for the counts.");
+                    txt.Focus();
+                    return false;
+                }
+            }
+            return true;
         }
 
         private void btnDefaultVBitTraceMillingSettings_Click(Object sender, EventArgs e)
@@ -542,8 +570,12 @@ namespace PCBMaker
         
         private void btnSaveGCodeSettings_Click(Object sender, EventArgs e)
         {
-            // Applies the form first, so the file gets what is on screen. If applying throws on
-            // bad input, the save never runs.
+            // Applies the form first, so the file gets what is on screen. Text that is not a
+            // number stops both, and the file keeps what it holds.
+            if (!GCodeSettingsAreNumbers())
+            {
+                return;
+            }
             btnApplyGCodeSettings.PerformClick();
             SaveGCodeSettings();
         }

@@ -233,6 +233,22 @@ namespace PCBMaker.Tests
                 {
                     Assert.True(saved[i].Equals(Get(f, strFields[i])), strFields[i]);
                 }
+
+                // Text that is not a number, or a count that is not whole, is refused by Apply
+                // and by Save: no setting changes and the file stays as it was.
+                string strFile = (string)Get(f, "mstrGCodeSettingsFileSpec");
+                string strFileText = File.ReadAllText(strFile);
+                ((TextBox)Get(f, "txtZSafeHeight")).Text = "9";
+                ((TextBox)Get(f, "txtRepeaterNumerOfCols")).Text = "2.5";
+                Assert.Single(Ui.AnswerDialogs(() => Click(f, "btnApplyGCodeSettings_Click")));
+                ((TextBox)Get(f, "txtRepeaterNumerOfCols")).Text = "3";
+                ((TextBox)Get(f, "txtZUpFeedRate")).Text = "";
+                Assert.Single(Ui.AnswerDialogs(() => Click(f, "btnSaveGCodeSettings_Click")));
+                for (int i = 0; i < strFields.Length; i++)
+                {
+                    Assert.True(saved[i].Equals(Get(f, strFields[i])), strFields[i]);
+                }
+                Assert.Equal(strFileText, File.ReadAllText(strFile));
                 f.Close();
             });
         }
