@@ -1008,12 +1008,9 @@ namespace PCBMaker
                     pt2.X = intSliderPos2;
                     pt2.Y = intModX;
 
-                    Bitmap bm = new Bitmap(picControlAdjuster.Width, picControlAdjuster.Height);
                     // The Graphics object and pen are created from the adjuster's current image
-                    // but draw nothing. The image is assigned back unchanged, and the new bitmap
-                    // is disposed before bm takes that image.
-                    bm.Dispose();
-                    bm = (Bitmap)picControlAdjuster.Image;
+                    // but draw nothing. The image is assigned back unchanged.
+                    Bitmap bm = (Bitmap)picControlAdjuster.Image;
 
                     Graphics gx = Graphics.FromImage(bm);
                     Pen p = new Pen(Color.Red, 1);
